@@ -1,0 +1,4 @@
+namespace AutoControl
+{
+    public delegate void LaneEvent(CSlane lane);
+}

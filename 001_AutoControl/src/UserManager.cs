@@ -1,0 +1,272 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SQLite;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace AutoControl
+{
+    public class UserManager
+    {
+        /// <summary>
+        /// 数据库连接
+        /// </summary>
+        private string SqlCon;
+
+        private SQLiteDBHelper DBHelper;
+
+        private Assembly InstallPath = Assembly.GetExecutingAssembly();
+
+        public UserManager()
+        {
+            SqlCon = InstallPath.Location.Substring(0, InstallPath.Location.LastIndexOf("\\")) + "\\RemoteDb.db3";
+            DBHelper = new SQLiteDBHelper(SqlCon);
+        }
+
+        /// <summary>
+        /// 验证用户
+        /// </summary>
+        public bool Login(string username, string password)
+        {
+            try
+            {
+                DBHelper = new SQLiteDBHelper(SqlCon);
+                string Totals = "select  * from User where  username=@username and password=@password limit 1 ";
+                SQLiteParameter[] parameters =
+                {
+                    new SQLiteParameter("@username", username.Trim()),
+                    new SQLiteParameter("@password", password ?? string.Empty)
+                };
+                DataTable dt = DBHelper.ExecuteDataTable(Totals, parameters);
+                if (dt.Rows.Count > 0)
+                {
+                    return true;
+                }
+                else
+                { return false; }
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// 插入用户
+        /// </summary>
+        public bool InserUser(string Username, string Password)
+        {
+            try
+            {
+                bool yz = FindUser(Username);
+                if (yz == false)
+                {
+                    string stra = @"insert into User(username,password)values(@username,@password)";
+                    SQLiteParameter[] parameters =
+                    {
+                        new SQLiteParameter("@username", Username ?? string.Empty),
+                        new SQLiteParameter("@password", Password ?? string.Empty)
+                    };
+                    DBHelper = new SQLiteDBHelper(SqlCon);
+                    int ia = DBHelper.ExecuteNonQuery(stra, parameters);
+                    if (ia > 0)
+                    {
+                        return true;
+                    }
+                    else { return false; }
+                }
+                else
+                {
+                    return false;
+                }
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// 删除用户
+        /// </summary>
+        /// <param name="userName">账号</param>
+        /// <returns></returns>
+        public bool DelUser(string userName)
+        {
+            try
+            {
+                string strb = "delete from user where username =@username";
+                SQLiteParameter[] parameters =
+                {
+                    new SQLiteParameter("@username", userName ?? string.Empty)
+                };
+                DBHelper = new SQLiteDBHelper(SqlCon);
+                int ib = DBHelper.ExecuteNonQuery(strb, parameters);
+                if (ib > 0)
+                {
+                    return true;
+                }
+                else { return false; }
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// 按条件，查找用户
+        /// </summary>
+        public bool FindUser(string UserName)
+        {
+            string sql = string.Empty;
+            SQLiteParameter[] parameters = null;
+            if (UserName.Equals(""))
+            {
+                sql = @"select * from User order by id desc";
+            }
+            else
+            {
+                sql = @"select * from User where UserName=@UserName order by id desc";
+                parameters = new SQLiteParameter[] { new SQLiteParameter("@UserName", UserName) };
+            }
+            DBHelper = new SQLiteDBHelper(SqlCon);
+            DataTable dt = DBHelper.ExecuteDataTable(sql, parameters);
+            if (dt.Rows.Count > 0)
+            {
+                return true;
+            }
+            else
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// 查找用户
+        /// </summary>
+        public bool FindUser(string UserName, DataGridView gd)
+        {
+            string SqlCon = string.Empty;
+            SQLiteParameter[] parameters = null;
+            if (UserName.Equals(""))
+            {
+                SqlCon = @"select * from User order by id desc";
+            }
+            else
+            {
+                SqlCon = @"select * from User where UserName=@UserName order by id desc";
+                parameters = new SQLiteParameter[] { new SQLiteParameter("@UserName", UserName) };
+            }
+            DataTable dt = DBHelper.ExecuteDataTable(SqlCon, parameters);
+            gd.DataSource = dt;
+            gd.AllowUserToAddRows = false;
+            gd.AllowUserToDeleteRows = false;
+            gd.AutoSize = false;
+            gd.Columns[0].HeaderCell.Value = "用户ID";
+            gd.Columns[1].HeaderCell.Value = "用户名";
+            gd.Columns[2].HeaderCell.Value = "密码";
+            return true;
+        }
+
+        /// <summary>
+        /// 更新用户
+        /// </summary>
+        public bool UpdateUser(string Username, string Password)
+        {
+            try
+            {
+                DBHelper = new SQLiteDBHelper(SqlCon);
+                string strc = @"select * from user where username=@username";
+                SQLiteParameter[] queryParameters =
+                {
+                    new SQLiteParameter("@username", Username ?? string.Empty)
+                };
+                DataTable dt = DBHelper.ExecuteDataTable(strc, queryParameters);
+                if (dt.Rows.Count > 0)
+                {
+                    string strd = "update  User set  password=@password where username=@username";
+                    SQLiteParameter[] updateParameters =
+                    {
+                        new SQLiteParameter("@password", Password ?? string.Empty),
+                        new SQLiteParameter("@username", Username ?? string.Empty)
+                    };
+                    int id = DBHelper.ExecuteNonQuery(strd, updateParameters);
+                    if (id > 0)
+                    {
+                        return true;
+                    }
+                    else { return false; }
+                }
+                else { return false; }
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// 已选择的UI信息载入
+        /// </summary>
+        public void UserInfoToUi(DataGridView dv, List<Control> Lcontrol, int erow)
+        {
+            try
+            {
+                string ssb = "select ID as ID,username as  用户名,password as 密码  from User where 1=1 ";
+                DataTable dt = DBHelper.ExecuteDataTable(ssb, null);
+                if (dt.Rows.Count > 0)
+                {
+                    if (Lcontrol.Count > 0)
+                    {
+                        for (int i = 0; i < Lcontrol.Count; i++)
+                        {
+                            switch (Lcontrol[i].Name)
+                            {
+                                case "tb_username":  //用户名
+                                    Lcontrol[i].Text = dv.Rows[erow].Cells[1].Value.ToString();
+                                    break;
+                                case "tb_password":  //密码
+                                    Lcontrol[i].Text = dv.Rows[erow].Cells[2].Value.ToString();
+                                    break;
+                            }
+                        }
+                    }
+                    else
+                    {
+                    }
+                }
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+
+        /// <summary>
+        /// 载入页面信息
+        /// </summary>
+        public void GetUserInfo(DataGridView dv)
+        {
+            try
+            {
+                string ssa = "select ID as ID,username as 用户,password as 密码 from  User ";
+                DataTable dt = DBHelper.ExecuteDataTable(ssa, null);
+                if (dt.Rows.Count > 0)
+                {
+                    dv.DataSource = dt;
+                }
+                else
+                {
+                    dv.DataSource = null;
+                }
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+    }
+}
