@@ -21,9 +21,8 @@ namespace AutoControl
         public BasePointHelper()
         {
             // The database path is the assembly's folder plus RemoteDb.db3, e.g.
-            // C:\App\AutoControl.dll gives C:\App\RemoteDb.db3; this relies on a backslash in
-            // Location.
-            SqlCon = InstallPath.Location.Substring(0, InstallPath.Location.LastIndexOf("\\")) + "\\RemoteDb.db3";
+            // C:\App\AutoControl.dll gives C:\App\RemoteDb.db3.
+            SqlCon = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(InstallPath.Location), "RemoteDb.db3");
             DBHelper = new SQLiteDBHelper(SqlCon);
         }
 

@@ -46,4 +46,14 @@ namespace AutoControl
         Gate = 0,
         Bulk = 1
     } ;
+
+    //识别结果
+    public struct CLIENT_LPRC_PLATE_RESULTEX
+    {
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 16)]
+        public string chCLIENTIP;   //相机IP
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 16)]
+        public string chLicense;    //车牌号码
+        public CLIENT_LPRC_IMAGE_INFO pFullImage;   //全景图
+    }
 }

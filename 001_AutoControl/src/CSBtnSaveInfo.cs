@@ -14,7 +14,7 @@ namespace AutoControl
         {
             // The database file is RemoteDb.db3 in the folder holding the running assembly, so
             // every instance reads and writes the same file whatever the working directory is.
-            SqlCon = InstallPath.Location.Substring(0, InstallPath.Location.LastIndexOf('\\')) + "\\RemoteDb.db3";
+            SqlCon = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(InstallPath.Location), "RemoteDb.db3");
             DBHelper = new SQLiteDBHelper(SqlCon);
         }
         /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
-using Communicatn.Modbus;
 using System.Threading;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -693,5 +692,13 @@ namespace AutoControl
         }
         #endregion
 
+
+        public override void Write()
+        {
+        }
+
+        public override void Read()
+        {
+        }
     }
 }

@@ -177,5 +177,13 @@ namespace AutoControl
                 ServiceState = false;
             }
         }
+
+        public override void Write()
+        {
+        }
+
+        public override void Read()
+        {
+        }
     }
 }

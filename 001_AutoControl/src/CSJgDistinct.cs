@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO.Ports;
-using Communicatn.Modbus;
 using System.Threading;
 
 using Communicatn.UDP;
@@ -133,6 +132,14 @@ namespace AutoControl
                 IsOnLine = false;
                 ServiceState = false;
             }
+        }
+
+        public override void Write()
+        {
+        }
+
+        public override void Read()
+        {
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using S7.Net.Types;
 using Communicatn.UDP;
 
 namespace AutoControl

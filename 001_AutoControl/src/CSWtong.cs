@@ -1,4 +1,3 @@
-using Communicatn.HTTP;
 using System;
 using System.IO;
 using System.Runtime.InteropServices;

@@ -1,8 +1,6 @@
-using DriverOmrCam;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using TOOL;
 using System.Drawing;
 namespace AutoControl
 {

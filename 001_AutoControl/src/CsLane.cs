@@ -3,6 +3,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Linq;
+using System.Collections.Generic;
 using System.Net.Http;
 using System.Text;
 using System.Threading;
@@ -1019,6 +1020,7 @@ namespace AutoControl
                 // This only warns; loading goes on with the fields left at their defaults.
                 System.Windows.Forms.DialogResult dr = System.Windows.Forms.MessageBox.Show("车道基础信息需要配置");
             }
+            this.dt = matter.GetAllMatter();//料尖比配置
             if (LoadConfig.loadInterface(_InterfaceHelper, "校验接口"))
             {
                 CheckAddress = _InterfaceHelper.InterfaceAddress;//校验接口地址
@@ -1103,42 +1105,42 @@ namespace AutoControl
             }
             if (LoadConfig.loadDevicesPro(_DeviceHelper, DeviceType.JDQ, DevicesPro.y1))
             {
-                Gate1Point = _DeviceHelper.deviceValue;//继电器1光幕点位
+                Laser1Screen = Gate1Point = _DeviceHelper.deviceValue;//继电器1光幕点位
 
             }
             else
             {
-                Gate1Point = "";
+                Laser1Screen = Gate1Point = "";
 
             }
             if (LoadConfig.loadDevicesPro(_DeviceHelper, DeviceType.JDQ, DevicesPro.y2))
             {
-                Gate2Point = _DeviceHelper.deviceValue;//继电器2光幕点位
+                Laser2Screen = Gate2Point = _DeviceHelper.deviceValue;//继电器2光幕点位
 
             }
             else
             {
-                Gate2Point = "";
+                Laser2Screen = Gate2Point = "";
 
             }
             if (LoadConfig.loadDevicesPro(_DeviceHelper, DeviceType.JDQ, DevicesPro.y3))
             {
-                Gate3Point = _DeviceHelper.deviceValue;//继电器3光幕点位
+                Laser3Screen = Gate3Point = _DeviceHelper.deviceValue;//继电器3光幕点位
 
             }
             else
             {
-                Gate3Point = "";
+                Laser3Screen = Gate3Point = "";
 
             }
             if (LoadConfig.loadDevicesPro(_DeviceHelper, DeviceType.JDQ, DevicesPro.y4))
             {
-                Gate4Point = _DeviceHelper.deviceValue;//继电器4光幕点位
+                Laser4Screen = Gate4Point = _DeviceHelper.deviceValue;//继电器4光幕点位
 
             }
             else
             {
-                Gate4Point = "";
+                Laser4Screen = Gate4Point = "";
 
             }
             if (LoadConfig.loadDevicesPro(_DeviceHelper, DeviceType.JDQ, DevicesPro.u1))
@@ -2083,8 +2085,7 @@ namespace AutoControl
         public bool CheckMatterHeight()
         {
             bool bl = false;
-            // dt is read here but is not assigned in this class. It must be filled before the
-            // valve countdown ends.
+            // dt is the material-tip table that LoadsysConfig reads.
             if (this.dt.Rows.Count > 0)
             {
                 for (int i = 0; i < this.dt.Rows.Count; i++)
@@ -2448,6 +2449,19 @@ namespace AutoControl
                 else
                 {
                     this.OkInfo = "PLC启动异常";
+                }
+                // Gratings, radars, lasers and the UDP plate camera start when their device rows exist.
+                foreach (KeyValuePair<string, device> sensor in new Dictionary<string, device> {
+                    { DeviceType.HGLOne, new CSGshan(this, DeviceType.HGLOne) }, { DeviceType.SGLOne, new CSGshan(this, DeviceType.SGLOne) },
+                    { DeviceType.FrontLEDA, new CSLeDa(this, DeviceType.FrontLEDA) }, { DeviceType.BlackLEDA, new CSLeDa(this, DeviceType.BlackLEDA) },
+                    { DeviceType.FJGOne, new CSJgDistinct(this, DeviceType.FJGOne) }, { DeviceType.BJGOne, new CSJgDistinct(this, DeviceType.BJGOne) },
+                    { DeviceType.AiSbCAM, new CsAICamer(this) } })
+                {
+                    if (this._DeviceHelper.GetDevOpt(sensor.Value, sensor.Key))
+                    {
+                        sensor.Value.Start();
+                        sensor.Value.CheckState();
+                    }
                 }
                 Thread.Sleep(5);
                 this.OkInfo = "系统启动成功";

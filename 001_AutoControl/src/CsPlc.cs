@@ -516,7 +516,7 @@ namespace AutoControl
             // The helper must exist before GetOptionData, which reads through it. The point list
             // must be loaded before the read thread starts, because the loop reads dsRead and
             // writes only names already in PlcGetValue.
-            SqlCon = InstallPath.Location.Substring(0, InstallPath.Location.LastIndexOf(@"\")) + @"\RemoteDb.db3";
+            SqlCon = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(InstallPath.Location), "RemoteDb.db3");
             DBHelper = new SQLiteDBHelper(SqlCon);
             this.GetOptionData();
             this.StartPlc();

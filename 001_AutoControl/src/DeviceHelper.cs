@@ -11,7 +11,6 @@ using System.Data.SQLite;
 using System.Reflection;
 
 using S7.Net;
-using S7.Net.Types;
 
 
 
@@ -45,9 +44,8 @@ namespace AutoControl
         private System.Reflection.Assembly InstallPath = System.Reflection.Assembly.GetExecutingAssembly();
         public DeviceHelper()
         {
-            // The path is cut at the last backslash of the assembly location, so the database must
-            // sit in the same folder as the assembly.
-            SqlCon = InstallPath.Location.Substring(0, InstallPath.Location.LastIndexOf("\\")) + "\\RemoteDb.db3";
+            // The database must sit in the same folder as the assembly.
+            SqlCon = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(InstallPath.Location), "RemoteDb.db3");
 
             DBHelper = new SQLiteDBHelper(SqlCon);
 

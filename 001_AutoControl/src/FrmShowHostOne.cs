@@ -15,10 +15,10 @@ namespace AutoControl
         AutoSizeFormClass Asc;//自动化控制窗口
         CSlane CsLane;//核心数据
         CameraPlay CamPlay;//摄像头播放帮助类
-        OrderInfo Orderinfo;//地磅单号信息
+        TwoOrderInfo Orderinfo;//地磅单号信息
         TextBoxInfo TbInfo;//子主机信息
-        AutoOptionOtherButton OtherBtnInfo;//其他设备调整
-        btnOperModel BtnMode;//手动自动操作
+        TwoOptionOtherButton OtherBtnInfo;//其他设备调整
+        TwoBtnOperModel BtnMode;//手动自动操作
         private string Cam1Ip { get; set; }//摄像头ip
         private string CamPort { get; set; }//摄像头端口
         private string Cam2Ip { get; set; }//摄像头ip
@@ -99,10 +99,10 @@ namespace AutoControl
                 this.Asc = new AutoSizeFormClass();
                 this.CamPlay = new CameraPlay();
                 this.CsLane = new CSlane();
-                this.Orderinfo = new OrderInfo();
+                this.Orderinfo = new TwoOrderInfo();
                 this.TbInfo = new TextBoxInfo();
-                this.OtherBtnInfo = new AutoOptionOtherButton();
-                BtnMode = new btnOperModel();
+                this.OtherBtnInfo = new TwoOptionOtherButton();
+                BtnMode = new TwoBtnOperModel();
 
                 // Any exception here is logged with the suffix "18" and the remaining steps are
                 // skipped, so a config failure also leaves cameras and buttons unloaded.
@@ -550,7 +550,13 @@ namespace AutoControl
         /// <param name="e"></param>
         private void Btn_SbCamera_Click(object sender, EventArgs e)
         {
-
+            try
+            {
+                CsLane._SbCamer.Write("2");//手动触发识别相机
+            }
+            catch (Exception)
+            {
+            }
         }
         private void dingDown(object sender, MouseEventArgs e)
         {

@@ -43,7 +43,7 @@ namespace AutoControl
         {
             // The database file sits beside the executing assembly. For example, "dir\app.exe"
             // gives "dir\RemoteDb.db3".
-            SqlCon = InstallPath.Location.Substring(0, InstallPath.Location.LastIndexOf("\\")) + "\\RemoteDb.db3";
+            SqlCon = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(InstallPath.Location), "RemoteDb.db3");
             DBHelper = new SQLiteDBHelper(SqlCon);
         }
 

@@ -54,7 +54,7 @@ namespace AutoControl
         public LaneHelper()
         {
             // Example: a Location of C:\App\AutoControl.exe gives C:\App\RemoteDb.db3.
-            SqlCon = InstallPath.Location.Substring(0, InstallPath.Location.LastIndexOf("\\")) + "\\RemoteDb.db3";
+            SqlCon = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(InstallPath.Location), "RemoteDb.db3");
             DBHelper = new SQLiteDBHelper(SqlCon);
         }
 

@@ -20,7 +20,7 @@ namespace AutoControl
 
         static void initSql()
         {
-            SqlCon = InstallPath.Location.Substring(0, InstallPath.Location.LastIndexOf("\\")) + "\\RemoteDb.db3";
+            SqlCon = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(InstallPath.Location), "RemoteDb.db3");
             DBHelper = new SQLiteDBHelper(SqlCon);
 
         }

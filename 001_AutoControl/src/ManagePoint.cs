@@ -17,7 +17,7 @@ namespace AutoControl
         System.Reflection.Assembly InstallPath = System.Reflection.Assembly.GetExecutingAssembly();
         public ManagePoint()
         {
-            SqlCon = InstallPath.Location.Substring(0, InstallPath.Location.LastIndexOf("\\")) + "\\RemoteDb.db3";
+            SqlCon = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(InstallPath.Location), "RemoteDb.db3");
             DBHelper = new SQLiteDBHelper(SqlCon);
         }
 

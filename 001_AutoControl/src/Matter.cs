@@ -25,9 +25,8 @@ namespace AutoControl
         public Matter()
         {
             // The database file is RemoteDb.db3 in the folder of the running assembly. For an
-            // assembly at C:\App\AutoControl.exe it opens C:\App\RemoteDb.db3. The location is cut
-            // at its last backslash, so it must contain one.
-            SqlCon = InstallPath.Location.Substring(0, InstallPath.Location.LastIndexOf(@"\")) + @"\RemoteDb.db3";
+            // assembly at C:\App\AutoControl.exe it opens C:\App\RemoteDb.db3.
+            SqlCon = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(InstallPath.Location), "RemoteDb.db3");
             this.DBHelper = new SQLiteDBHelper(SqlCon);
         }
         /// <summary>

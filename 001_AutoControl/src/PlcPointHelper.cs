@@ -35,7 +35,7 @@ namespace AutoControl
         {
             // The database file RemoteDb.db3 is expected in the same folder as the running
             // assembly. For example, C:\App\AutoControl.exe uses C:\App\RemoteDb.db3.
-            SqlCon = InstallPath.Location.Substring(0, InstallPath.Location.LastIndexOf("\\")) + "\\RemoteDb.db3";
+            SqlCon = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(InstallPath.Location), "RemoteDb.db3");
             DBHelper = new SQLiteDBHelper(SqlCon);
         }
 

@@ -4,10 +4,10 @@ namespace AutoControl
     {
         #region 库存机床方式
         /// <summary>
-        /// Static fields rather than const, so code can reassign these mode strings.
+        /// Constants, so the mode strings can serve as case labels.
         /// </summary>
-        public static string HandMovement = "HandMovement";//手动
-        public static string AutoMovement = "AutoMovement";//自动
+        public const string HandMovement = "HandMovement";//手动
+        public const string AutoMovement = "AutoMovement";//自动
 
         #endregion
     }

@@ -455,7 +455,7 @@ namespace AutoControl
                         // The dialog opens in the img folder beside the running assembly; for an
                         // assembly at C:\app\AutoControl.exe this is C:\app\img. The cell stores
                         // the full path of the chosen file.
-                        openFileDialog1.InitialDirectory = path.Location.Substring(0, path.Location.LastIndexOf("\\")) + "\\img";
+                        openFileDialog1.InitialDirectory = Path.Combine(Path.GetDirectoryName(path.Location), "img");
                         openFileDialog1.Title = "选择图片";
                         openFileDialog1.FileName = "";
                         openFileDialog1.Multiselect = false;
@@ -467,7 +467,7 @@ namespace AutoControl
                         break;
                     case "backImageDown":
                         openFileDialog1.ShowHelp = false;
-                        openFileDialog1.InitialDirectory = path.Location.Substring(0, path.Location.LastIndexOf("\\")) + "\\img";
+                        openFileDialog1.InitialDirectory = Path.Combine(Path.GetDirectoryName(path.Location), "img");
                         openFileDialog1.Title = "选择图片";
                         openFileDialog1.FileName = "";
                         openFileDialog1.Multiselect = false;
