@@ -204,7 +204,7 @@ INSERT INTO interface (interfaceid, interfaceName, interfaceNameId, interfaceAdd
           SELECT 1, '校验接口', 1, base || 'check?', 'Get', '3' FROM svc
 UNION ALL SELECT 2, '称皮接口', 2, base || 'tare', 'Post', '5' FROM svc
 UNION ALL SELECT 3, '称毛接口', 3, base || 'gross', 'Post', '5' FROM svc
-UNION ALL SELECT 4, '图片接口', 4, base || 'picture', 'Post', '2' FROM svc
+UNION ALL SELECT 4, '图片接口', 4, base || 'pic', 'Post', '2' FROM svc
 UNION ALL SELECT 5, '打印接口', 5, base || 'print', 'Get', '1' FROM svc;
 
 INSERT INTO Matter (carlength, carwidth, carheight, yzweight, matterheight) VALUES ('9.6', '2.4', '1.2', '30', '0.8');
