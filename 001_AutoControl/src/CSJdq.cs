@@ -62,7 +62,7 @@ namespace AutoControl
                         }
                     }
 
-                    string m = "x1:" + mrydata[0].ToString() + ",x2:" + mrydata[1].ToString() + ",x3:" + mrydata[2].ToString() + ",x4:" + mrydata[3].ToString();
+                    string m = "x1:" + mrydata[0].ToString() + ",x2:" + mrydata[1].ToString() + ",x3:" + mrydata[2].ToString() + ",x4:" + mrydata[3].ToString() + ",";
                     cslan.JDQvalue = m;
                 }
 

@@ -205,7 +205,8 @@ namespace AutoControl
         {
             try
             {
-                File.WriteAllBytes(sPicFileName, BlankJpeg());
+                // Saved by the native imaging library, which takes the path as it is (as the SDK does; MONO_IOMAP maps managed writes).
+                using (Bitmap bmp = new Bitmap(64, 48)) bmp.Save(sPicFileName, ImageFormat.Jpeg);
                 return true;
             }
             catch (Exception ex) { return false; }
