@@ -29,6 +29,23 @@ namespace Communicatn.UDP
         readonly string id;
         readonly Client client;
 
+        // Mono finalizes sockets at exit and waits for the threads still blocked on them, so they are closed first.
+        static UDPClientManager()
+        {
+            AppDomain.CurrentDomain.ProcessExit += (sender, e) =>
+            {
+                lock (clients)
+                {
+                    foreach (Client c in clients.Values)
+                    {
+                        Socket s = c.Sock;
+                        c.Sock = null;
+                        if (s != null) s.Close();
+                    }
+                }
+            };
+        }
+
         public UDPClientManager(string id)
         {
             this.id = id;

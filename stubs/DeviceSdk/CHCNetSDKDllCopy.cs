@@ -112,6 +112,12 @@ namespace AutoControl
         private static byte[] blankJpeg;
         private static int realPlay;
 
+        // Mono finalizes sockets at exit and waits for the threads still blocked on them, so the listeners close first.
+        static CHCNetSDKDllCopy()
+        {
+            AppDomain.CurrentDomain.ProcessExit += (sender, e) => NET_DVR_Cleanup();
+        }
+
         public static bool NET_DVR_Init() { return true; }
 
         public static bool NET_DVR_SetConnectTime(uint dwWaitTime, uint dwTryTimes) { return true; }
