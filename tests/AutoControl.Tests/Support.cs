@@ -133,12 +133,6 @@ namespace AutoControl.Tests
             }
         }
 
-        /// <summary>Drops what the lane has sent so far.</summary>
-        public void Drain()
-        {
-            while (socket.Available > 0) socket.Receive(new byte[2048]);
-        }
-
         public void Dispose()
         {
             socket.Close();
