@@ -27,11 +27,6 @@ namespace AutoControl.Tests
 
         string Text(Control control) => app.Ui(() => control.Text);
 
-        static void Call(object form, string handler, object sender, EventArgs args)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new[] { sender, args });
-        }
-
         static byte[] Bytes(string hex) => hex.Split('-').Select(b => Convert.ToByte(b, 16)).ToArray();
 
         static byte[] Relays(params byte[] x) => Bytes("48-3A-01-41").Concat(x).Concat(Bytes("45-44")).ToArray();
@@ -183,7 +178,7 @@ namespace AutoControl.Tests
                 using (SysOption settings = new SysOption(app.Lane))
                 {
                     settings.Show();
-                    Option page = (Option)typeof(SysOption).GetField("sysFromOption", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(settings);
+                    Option page = Private.Field<Option>(settings, "sysFromOption");
                     page.tc_Stone.SelectedIndex = 3;
                     page.cb_testPointName.SelectedValue = "Start";
                     page.cb_testDataSpec.SelectedValue = "boolea";
@@ -191,9 +186,9 @@ namespace AutoControl.Tests
                     for (int i = 0; i < 2; i++)
                     {
                         page.tb_testPointValue.Text = i == 0 ? "1" : "0";
-                        Call(settings, "sysFromOption_Btn_PointWrite_Click", page.btn_Write, EventArgs.Empty);
+                        Private.Call(settings, "sysFromOption_Btn_PointWrite_Click", page.btn_Write, EventArgs.Empty);
                         page.tb_testPointValue.Text = "";
-                        Call(settings, "sysFromOption_Btn_PointRead_Click", page.btn_Read, EventArgs.Empty);
+                        Private.Call(settings, "sysFromOption_Btn_PointRead_Click", page.btn_Read, EventArgs.Empty);
                         read[i] = page.tb_testPointValue.Text;
                     }
                     settings.Close();
@@ -208,7 +203,7 @@ namespace AutoControl.Tests
             app.Form.BeginInvoke(new Action(() => app.Handler("补料设置ToolStripMenuItem_Click", null, EventArgs.Empty)));
             SuppOption supp = null;
             Assert.True(Wait.Until(() => (supp = Application.OpenForms.OfType<SuppOption>().FirstOrDefault()) != null, 5000));
-            Panel buttons = (Panel)typeof(SuppOption).GetField("PL_BL", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(supp);
+            Panel buttons = Private.Field<Panel>(supp, "PL_BL");
             try
             {
                 Assert.True(Wait.Until(() => app.Ui(() => buttons.Controls.Count) == 6, 3000));
@@ -218,8 +213,8 @@ namespace AutoControl.Tests
                 app.Ui(() =>
                 {
                     ratio.Controls["tbbtn8"].Text = "1.5";
-                    Call(supp, "btn_FMControlMousedown_click", ratio, Left);
-                    Call(supp, "btn_FMControlMouseUp_click", ratio, Left);
+                    Private.Call(supp, "btn_FMControlMousedown_click", ratio, Left);
+                    Private.Call(supp, "btn_FMControlMouseUp_click", ratio, Left);
                 });
                 Assert.Equal(1.5f, ((uint)plc.Read("DB1.DBD12")).ConvertToFloat());
                 plc.Write("DB1.DBX0.0", true);

@@ -24,7 +24,7 @@ namespace AutoControl.Tests
             TestDb.Fresh();
             window = new SysOption(null);
             window.Show();
-            page = Field<Option>(window, "sysFromOption");
+            page = Private.Field<Option>(window, "sysFromOption");
         }
 
         public void Dispose()
@@ -32,16 +32,10 @@ namespace AutoControl.Tests
             window.Dispose();
         }
 
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
         /// <summary>Calls one of the owner's handlers, closing the boxes it shows; gives their texts.</summary>
         static List<string> Call(object owner, string handler, object sender = null, EventArgs args = null)
         {
-            MethodInfo method = owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance);
-            return Boxes.Dismiss(() => method.Invoke(owner, new[] { sender, args ?? EventArgs.Empty }));
+            return Boxes.Dismiss(() => Private.Call(owner, handler, sender, args ?? EventArgs.Empty));
         }
 
         List<string> Click(string handler)
@@ -78,8 +72,8 @@ namespace AutoControl.Tests
             using (login form = new login(null))
             {
                 form.Show();
-                Field<TextBox>(form, "tb_username").Text = "admin";
-                Field<TextBox>(form, "tb_password").Text = "1234";
+                Private.Field<TextBox>(form, "tb_username").Text = "admin";
+                Private.Field<TextBox>(form, "tb_password").Text = "1234";
                 Assert.Equal(new[] { "用户名或密码错误" }, Call(form, "btn_ok_Click"));
                 Assert.True(form.Visible);
             }
@@ -259,7 +253,7 @@ namespace AutoControl.Tests
             Boxes.Dismiss(() => main = new FrmShowHostTwo());
             using (main)
             {
-                Control[] buttons = Field<Panel>(main, "pb_buttoninfo").Controls.Cast<Control>().ToArray();
+                Control[] buttons = Private.Field<Panel>(main, "pb_buttoninfo").Controls.Cast<Control>().ToArray();
                 Assert.Equal(new[] { "上电", "下电", "开始装车", "手动中" }, buttons.Select(b => b.Text).ToArray());
                 Assert.Equal(buttons[0].Top, buttons[2].Top);
                 Assert.True(buttons[3].Top > buttons[0].Top);

@@ -139,6 +139,20 @@ namespace AutoControl.Tests
         }
     }
 
+    /// <summary>A window's private field, or one of its event handlers called as its control would call it.</summary>
+    public static class Private
+    {
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        public static void Call(object owner, string handler, object sender, EventArgs args)
+        {
+            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new[] { sender, args });
+        }
+    }
+
     /// <summary>
     /// Runs an action on the current thread while a timer closes every message box it opens,
     /// and gives back the boxes' texts.
@@ -216,7 +230,7 @@ namespace AutoControl.Tests
             if (!Wait.Until(() => Application.OpenForms.OfType<TForm>().Any(), 60000))
                 throw new InvalidOperationException("the main window did not open");
             Form = Application.OpenForms.OfType<TForm>().First();
-            Lane = (CSlane)typeof(TForm).GetField("CsLane", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+            Lane = Field<CSlane>("CsLane");
             Wait.Until(() => Lane.Running, 60000);
         }
 
@@ -234,13 +248,13 @@ namespace AutoControl.Tests
         /// <summary>A private field of the main window, such as one of its panels or user controls.</summary>
         public T Field<T>(string name)
         {
-            return (T)typeof(TForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+            return Private.Field<T>(Form, name);
         }
 
         /// <summary>Calls one of the main window's own handlers on its thread.</summary>
         public void Handler(string name, object sender, EventArgs args)
         {
-            Ui(() => typeof(TForm).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, new[] { sender, args }));
+            Ui(() => Private.Call(Form, name, sender, args));
         }
 
         public void Dispose()
