@@ -1794,6 +1794,8 @@ namespace AutoControl
                                         {
                                             this._LedConn.Write(this.CarNum + ",已停车到位,请勿移动车辆,," + CSlane.LedColor.ToString());
                                             this.OldTime = System.DateTime.Now;
+                                            this.SaveLedaToCarGroundLength = (this.LedaDisFloorHig - this.BackOneDis).ToString();
+                                            this.SaveCarBang = this.CarBangHeight;
                                             this.IsStop = true;
                                             Log.WriteLog(this.CarNum + "自动模式停车已到停车位");
 

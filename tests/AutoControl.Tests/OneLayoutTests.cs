@@ -66,6 +66,8 @@ namespace AutoControl.Tests
                     Assert.True(Output.WaitFor(mark, ".jpg&order_id=C001", 3000));
                     Assert.True(Output.WaitFor(mark, "倒计时:1", 10000));
                     Assert.True(Wait.Until(() => (bool)plc.Read("DB1.DBX0.3"), 3000));
+                    TextBoxInfo panel = app.Field<TextBoxInfo>("TbInfo");
+                    Assert.True(Wait.Until(() => app.Ui(() => panel.tb_carfloorheight.Text == "2" && panel.tb_carbangheight.Text == "1.7" && panel.tb_carlong.Text == "12"), 3000));
                     Assert.Equal(0.8f, ((uint)plc.Read("DB1.DBD12")).ConvertToFloat());
                     plc.Write("DB1.DBX0.0", true);
                     scale.Send(Scale(30000));
