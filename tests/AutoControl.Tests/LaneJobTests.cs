@@ -25,11 +25,12 @@ namespace AutoControl.Tests
                 device.Send(frame as byte[] ?? Encoding.UTF8.GetBytes((string)frame));
         }
 
-        /// <summary>Weighbridge frames from the DB device's 127.0.0.1:9106, e.g. "+012340" for 12.34 t.</summary>
+        /// <summary>Weighbridge frames from the DB device's 127.0.0.1:9106.</summary>
         static void Weigh(double tonnes, int frames = 1)
         {
-            for (int i = 0; i < frames; i++)
-                Send(9106, 9206, Encoding.ASCII.GetBytes("\x02+" + ((int)Math.Round(tonnes * 1000)).ToString("D6") + "000\x03"));
+            using (DevicePlayer scale = new DevicePlayer(9106, 9206))
+                for (int i = 0; i < frames; i++)
+                    scale.Weigh((int)Math.Round(tonnes * 1000));
         }
 
         bool Flag(string name) => (bool)typeof(CSlane).GetProperty(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(app.Lane);

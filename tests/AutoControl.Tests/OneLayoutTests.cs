@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 using S7.Net;
 using ToolContrlibary;
@@ -41,8 +40,6 @@ namespace AutoControl.Tests
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Modal);
         }
 
-        static byte[] Scale(int kg) => Encoding.ASCII.GetBytes("\x02+" + kg.ToString("D6") + "000\x03");
-
         /// <summary>Issue 6 job 5: card 1a2b3c4d (order 1001, preload 30) loaded in automatic mode.</summary>
         [Fact]
         public void AutoModeLoadsTheCheckedOrderFromTareToNetWeight()
@@ -60,7 +57,7 @@ namespace AutoControl.Tests
                     // 31 beams blocked: 30 * 0.04 = 1.2 m (Matter carheight 1.2); back distance 4.000 m: 6.0 - 4.0 + 0.2 >= 0.5 + 1.2.
                     grating.Send(0x0F, 0x03, 0x04, 0xFF, 0xFF, 0xFF, 0x7F);
                     laser.Send(0xAA, 0, 0, 0x20, 0, 1, 0, 0, 0x0F, 0xA0);
-                    scale.Send(Scale(10000));
+                    scale.Weigh(10000);
                     card.Send(0xBB, 0xFF, 0x01, 0x1A, 0x2B, 0x3C, 0x4D);
                     Assert.True(Output.WaitFor(mark, "POST /tare stone_id=11&type=1&weight=10&id=C001&terminal=LANE01", 10000));
                     Assert.True(Output.WaitFor(mark, ".jpg&order_id=C001", 3000));
@@ -70,7 +67,7 @@ namespace AutoControl.Tests
                     Assert.True(Wait.Until(() => app.Ui(() => panel.tb_carfloorheight.Text == "2" && panel.tb_carbangheight.Text == "1.7" && panel.tb_carlong.Text == "12"), 3000));
                     Assert.Equal(0.8f, ((uint)plc.Read("DB1.DBD12")).ConvertToFloat());
                     plc.Write("DB1.DBX0.0", true);
-                    scale.Send(Scale(30000));
+                    scale.Weigh(30000);
                     Assert.True(Output.WaitFor(mark, "净重:20吨", 8000));
                     Assert.Single(Output.Since(mark), l => l.Contains("POST /tare"));
                     Assert.Contains(Output.Since(mark), l => l.Contains("POST /gross stone_id=11&type=1&weight=30&id=C001"));
@@ -80,7 +77,7 @@ namespace AutoControl.Tests
                 finally
                 {
                     app.Handler("ChangeSdDown", null, EventArgs.Empty);
-                    scale.Send(Scale(0));
+                    scale.Weigh(0);
                     grating.Send(0x0F, 0x03, 0x04, 0, 0, 0, 0);
                     laser.Send(0xAA, 0, 0, 0x20, 0, 1, 0, 0, 0, 0);
                     Assert.True(Wait.Until(() => !app.Lane.CheckDBCheck, 4000));
@@ -96,20 +93,20 @@ namespace AutoControl.Tests
             using (DevicePlayer scale = new DevicePlayer(9106, 9206))
             using (DevicePlayer camera = new DevicePlayer(0, 9108))
             {
-                scale.Send(Scale(10000));
+                scale.Weigh(10000);
                 Assert.True(Wait.Until(() => app.Lane.CheckDBCheck, 3000));
                 int mark = Output.Mark;
                 camera.Send("蓝京B67890");
                 Assert.True(Output.WaitFor(mark, "车牌:京B67890"));
-                scale.Send(Scale(0));
+                scale.Weigh(0);
                 Assert.True(Wait.Until(() => !app.Lane.CheckDBCheck && app.Lane.PlateNumBer == "", 4000));
-                scale.Send(Scale(10000));
+                scale.Weigh(10000);
                 Assert.True(Wait.Until(() => app.Lane.CheckDBCheck, 3000));
                 mark = Output.Mark;
                 app.Handler("Btn_SbCamera_Click", null, EventArgs.Empty);
                 Assert.True(Output.WaitFor(mark, "GET /check?type=plateNumber&value=京B67890"));
                 Assert.True(Output.WaitFor(mark, "车牌:京B67890"));
-                scale.Send(Scale(0));
+                scale.Weigh(0);
                 Assert.True(Wait.Until(() => !app.Lane.CheckDBCheck && app.Lane.PlateNumBer == "", 4000));
             }
         }

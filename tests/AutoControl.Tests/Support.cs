@@ -118,6 +118,12 @@ namespace AutoControl.Tests
             Send(Encoding.UTF8.GetBytes(text));
         }
 
+        /// <summary>A weighbridge frame, e.g. "+012340" for 12340 kg.</summary>
+        public void Weigh(int kg)
+        {
+            Send(Encoding.ASCII.GetBytes("\x02+" + kg.ToString("D6") + "000\x03"));
+        }
+
         /// <summary>The next datagram the lane sends to this device, or null after the timeout.</summary>
         public byte[] Receive()
         {
