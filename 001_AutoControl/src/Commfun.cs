@@ -122,18 +122,15 @@ namespace AutoControl
                 httpWebRequest.Method = "POST";
                 httpWebRequest.ContentType = "application/x-www-form-urlencoded";
                 httpWebRequest.ContentLength = btBodys.Length;
-                Stream stream = httpWebRequest.GetRequestStream();
-                stream.Write(btBodys, 0, btBodys.Length);
-                stream.Close();
-                HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
-                StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream(), Encoding.UTF8);
-               ret = streamReader.ReadToEnd();
-                streamReader.Close();
-                httpWebResponse.Close();
-                stream.Close();
+                using (Stream stream = httpWebRequest.GetRequestStream())
+                    stream.Write(btBodys, 0, btBodys.Length);
+                using (HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse())
+                using (StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream(), Encoding.UTF8))
+                    ret = streamReader.ReadToEnd();
             }
             catch (Exception ex)
             {
+                (ex as WebException)?.Response?.Close();
                 // Failures come back as text starting with "407" followed by the exception
                 // message. Callers must check this prefix, because no exception leaves this
                 // method.
@@ -177,9 +174,8 @@ namespace AutoControl
                         }
                         else
                         {
-                            // An empty Checkaddress, or any exception, leaves the empty string. A
-                            // reply whose info is not "ok" returns this fixed error text, so
-                            // callers must tell the two failure cases apart.
+                            // An empty Checkaddress leaves the empty string. A reply whose info is
+                            // not "ok", or any exception, returns this fixed error text.
                             TarWeight = "获取皮重接口错误";
                         }
                         
@@ -192,9 +188,9 @@ namespace AutoControl
             }
             catch (System.Exception ex)
             {
+                // A failed request, missing JSON keys or a non-object reply end here.
+                TarWeight = "获取皮重接口错误";
             }
-            // Missing JSON keys or a non-object reply throw inside the try and are swallowed, so
-            // they also return an empty string.
             return TarWeight;
         }
         //获取毛重的接口
@@ -248,6 +244,7 @@ namespace AutoControl
             }
             catch (System.Exception ex)
             {
+                result = "获取皮重接口错误";
             }
             return result;
         }

@@ -33,19 +33,18 @@ namespace AutoControl
                 }
 
                 webReq.ContentLength = byteArray.Length;
-                Stream newStream = webReq.GetRequestStream();
-                newStream.Write(byteArray, 0, byteArray.Length);
-                newStream.Close();
-                HttpWebResponse response = (HttpWebResponse)webReq.GetResponse();
-                StreamReader sr = new StreamReader(response.GetResponseStream(), System.Text.Encoding.UTF8);
-                ret = sr.ReadToEnd();
-                sr.Close();
-                response.Close();
-                newStream.Close();
+                using (Stream newStream = webReq.GetRequestStream())
+                    newStream.Write(byteArray, 0, byteArray.Length);
+                using (HttpWebResponse response = (HttpWebResponse)webReq.GetResponse())
+                using (StreamReader sr = new StreamReader(response.GetResponseStream(), System.Text.Encoding.UTF8))
+                    ret = sr.ReadToEnd();
             }
             catch (Exception ex)
             {
-                return ex.Message;
+                // The error reply a WebException carries is closed, and the failure goes to the
+                // caller rather than coming back as if it were the reply.
+                (ex as WebException)?.Response?.Close();
+                throw;
             }
             return ret;
         }

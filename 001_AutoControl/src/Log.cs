@@ -57,16 +57,16 @@ namespace AutoControl
                     //写日志
                     FileStream fStream = new FileStream(filename, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
                     StreamWriter sw = new StreamWriter(fStream);
-                    // The hh:HH pattern prints the hour twice, 12-hour then 24-hour.
-                    sw.WriteLine(DateTime.Now.ToString("yyyy-MM-dd hh:HH:mm:ss") + "\t" + _msg);
+                    sw.WriteLine(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\t" + _msg);
                     sw.Close();
                     fStream.Close();
                 }
                 else
                 {
-                    FileStream fs1 = new FileStream(filename, FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
+                    // Append, not Create: another thread may have made the file since the check above.
+                    FileStream fs1 = new FileStream(filename, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
                     StreamWriter sw = new StreamWriter(fs1);
-                    sw.WriteLine(DateTime.Now.ToString("yyyy-MM-dd hh:HH:mm:ss") + "\t" + _msg);
+                    sw.WriteLine(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\t" + _msg);
                     sw.Close();
                     fs1.Close();
                 }

@@ -17,6 +17,9 @@ namespace AutoControl
         private string memoryName;
         private string mutexName;
         Mutex mutex;
+        // The written mapping is kept open for the life of this object: a named mapping that is not
+        // persisted disappears once its last handle is closed, and the reader opens it later.
+        MemoryMappedFile memoryMappedFile;
 
         public SharedMemoryHelper(string memoryName, string mutexName)
         {
@@ -36,7 +39,7 @@ namespace AutoControl
             try
             {
                 // Returns false while the other process has not created the mapping yet.
-                MemoryMappedFile.OpenExisting(memoryName);
+                MemoryMappedFile.OpenExisting(memoryName).Dispose();
                 return true;
             }
             catch (FileNotFoundException)
@@ -52,14 +55,17 @@ namespace AutoControl
             {
                 // The region is fixed at 1024 bytes. A message whose UTF-8 form is longer than
                 // that makes WriteArray throw.
-                var memoryMappedFile = MemoryMappedFile.CreateOrOpen(memoryName, 1024);
-                var accessor = memoryMappedFile.CreateViewAccessor();
-                // Zeroing first keeps a shorter message from leaving the tail of the previous one.
-                // The reader trims trailing zeros.
-                var clearBytes = new byte[1024];
-                accessor.WriteArray(0, clearBytes, 0, clearBytes.Length);
-                byte[] byteArray = Encoding.UTF8.GetBytes(message);
-                accessor.WriteArray(0, byteArray, 0, byteArray.Length);
+                if (memoryMappedFile == null)
+                    memoryMappedFile = MemoryMappedFile.CreateOrOpen(memoryName, 1024);
+                using (var accessor = memoryMappedFile.CreateViewAccessor())
+                {
+                    // Zeroing first keeps a shorter message from leaving the tail of the previous one.
+                    // The reader trims trailing zeros.
+                    var clearBytes = new byte[1024];
+                    accessor.WriteArray(0, clearBytes, 0, clearBytes.Length);
+                    byte[] byteArray = Encoding.UTF8.GetBytes(message);
+                    accessor.WriteArray(0, byteArray, 0, byteArray.Length);
+                }
 
             }
             finally
@@ -75,13 +81,15 @@ namespace AutoControl
             mutex.WaitOne();
             try
             {
-                var memoryMappedFile = MemoryMappedFile.OpenExisting(memoryName);
-                var accessor = memoryMappedFile.CreateViewAccessor();
-                byte[] buffer = new byte[1024];
-                accessor.ReadArray(0, buffer, 0, buffer.Length);
-                // Zero padding is trimmed. A message that itself ends in '\0' loses those
-                // characters.
-                return Encoding.UTF8.GetString(buffer).TrimEnd('\0'); // Remove trailing null characters
+                using (var memoryMappedFile = MemoryMappedFile.OpenExisting(memoryName))
+                using (var accessor = memoryMappedFile.CreateViewAccessor())
+                {
+                    byte[] buffer = new byte[1024];
+                    accessor.ReadArray(0, buffer, 0, buffer.Length);
+                    // Zero padding is trimmed. A message that itself ends in '\0' loses those
+                    // characters.
+                    return Encoding.UTF8.GetString(buffer).TrimEnd('\0'); // Remove trailing null characters
+                }
             }
             catch (FileNotFoundException ex)
             {

@@ -60,6 +60,9 @@ namespace AutoControl.Tests
             Assert.True(Wait.Until(() => app.Ui(() => Order.lb_weight.Text) == "地磅:0.35", 3000));
             Assert.True(Output.WaitFor(mark, "LED 127.0.0.1: 地磅:0.35吨", 3000));
             // Under Mono a named map is seen only inside its own process, which is where the test runs.
+            // The value stays there after a collection, while the lane still holds its mapping.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             using (MemoryMappedFile memory = MemoryMappedFile.OpenExisting(CSlane.LaneId))
             using (MemoryMappedViewAccessor view = memory.CreateViewAccessor())
             {
