@@ -140,8 +140,8 @@ namespace AutoControl
         public int SelectMaxidBtnInfoByRoadID()
         {
             // max() returns one row even on an empty table, and that value is NULL then, so
-            // int.Parse of its empty text throws instead of returning 0.
-            string Sqlstr = "select max(btnid) as maxid from btnConfig order by btnid desc ";
+            // ifnull turns it into 0.
+            string Sqlstr = "select ifnull(max(btnid), 0) as maxid from btnConfig order by btnid desc ";
 
             DataTable dt = DBHelper.ExecuteDataTable(Sqlstr, null);
             if (dt.Rows.Count > 0)

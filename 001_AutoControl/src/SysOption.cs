@@ -362,10 +362,10 @@ namespace AutoControl
                     // removed before it is added to keep exactly one subscription.
                     editer.SelectedIndexChanged -= ComboBox_SelectedIndexChanged;
                     editer.SelectedIndexChanged += ComboBox_SelectedIndexChanged;
-                    // Once the handler is attached, changing the index to 0 raises it. The row's
-                    // address, type, action and point type are then filled from the first listed
-                    // point as the editor opens.
-                    editer.SelectedIndex = 0;
+                    // An editor that opens with no point selected starts at the first, blank entry;
+                    // a point the cell already holds stays selected.
+                    if (editer.SelectedIndex < 0)
+                        editer.SelectedIndex = 0;
                     editer.DropDownStyle = ComboBoxStyle.DropDown;
                 }
             }
@@ -387,8 +387,10 @@ namespace AutoControl
                 // as it is.
                 if (pointNameText != " ")
                 {
-                    // Only the first row of the lookup result is used.
+                    // Only the first row of the lookup result is used; a point with no PLC point
+                    // record leaves the row as it is.
                     var dt = plcPointHelper.FindPoint(pointName);
+                    if (dt.Rows.Count == 0) return;
                     var address = dt.Rows[0]["点位地址"].ToString();
                     var spec = dt.Rows[0]["数据类型"].ToString();
                     var read = dt.Rows[0]["只读"].ToString();
@@ -494,19 +496,18 @@ namespace AutoControl
         private void sysFromOption_BtnAddChange_Click(object sender, EventArgs e)
         {
             // Type "0" rewrites every button record. The old records are deleted first, then each
-            // grid row is inserted again with btnId set to its 1-based row position. Rows are
-            // inserted only when the delete removed at least one record, so an empty table leaves
-            // nothing saved.
+            // grid row is inserted again with btnId set to its 1-based row position. The rows are
+            // inserted into an empty table as well; a failed delete throws before any insert.
             if (sysFromOption.cb_btnType.SelectedValue.ToString().Equals("0"))
             {
                 int count = BtnsaveInfo.deleteBtnInfoByRoadID();
 
-                if (count > 0)
+                if (count >= 0)
                 {
                     for (int i = 0; i < sysFromOption.dataGridView1.Rows.Count; i++)
                     {
-                        // An exception on one row is swallowed so that the remaining rows are
-                        // still saved.
+                        // An exception on one row is reported like a failed row, and the
+                        // remaining rows are still saved.
                         try
                         {
                             BtnInfo btninfo = new BtnInfo();
@@ -538,7 +539,7 @@ namespace AutoControl
                         }
                         catch (Exception)
                         {
-
+                            MessageBox.Show("按钮数据第" + i.ToString() + "行新增失败，请重新新增");
                         }
 
                     }
@@ -672,9 +673,8 @@ namespace AutoControl
         /// <param name="e"></param>
         private void sysFromOption_Btn_StoneDel(object sender, EventArgs e)
         {
-            // The record removed is keyed by the first cell of the grid's first row, not by the
-            // selected row.
-            lane.Dellane(sysFromOption.dg_stone.Rows[0].Cells[0].Value.ToString());
+            // The record removed is keyed by the first cell of the selected row.
+            lane.Dellane(sysFromOption.dg_stone.SelectedRows[0].Cells[0].Value.ToString());
             lane.FindLaneInfo(sysFromOption.dg_stone);
         }
 
@@ -687,8 +687,8 @@ namespace AutoControl
         {
             if (lane.GetLaneInfo(this.laneContrl))
             {
-                // The record updated is keyed by the first cell of the grid's first row.
-                lane.EditLane(sysFromOption.dg_stone.Rows[0].Cells[0].Value.ToString());
+                // The record updated is keyed by the first cell of the selected row.
+                lane.EditLane(sysFromOption.dg_stone.SelectedRows[0].Cells[0].Value.ToString());
                 lane.FindLaneInfo(sysFromOption.dg_stone);
                 MessageBox.Show("更新成功");
             }
@@ -968,9 +968,9 @@ namespace AutoControl
         /// <param name="e"></param>
         private void sysFromOption_Btn_PointDel_Click(object sender, EventArgs e)
         {
-            if (sysFromOption.dg_point.Rows[0].Cells[0].Value.ToString() != null)
+            if (sysFromOption.dg_point.SelectedRows[0].Cells[0].Value != null)
             {
-                if (plcPointHelper.DelPoint(Int32.Parse(sysFromOption.dg_point.Rows[0].Cells[0].Value.ToString())))
+                if (plcPointHelper.DelPoint(Int32.Parse(sysFromOption.dg_point.SelectedRows[0].Cells[0].Value.ToString())))
                 {
                     plcPointHelper.FindPoint(sysFromOption.dg_point);
                 }
@@ -1043,7 +1043,8 @@ namespace AutoControl
             // dt_btnInfo is set before the count boxes change, because their ValueChanged handler
             // rebuilds rows from it.
             dt_btnInfo = BtnsaveInfo.SelectBLBtnInfoByRoadID();
-            var rownmber = dt_btnInfo.Rows[0]["btnRowNumber"].ToString();
+            // With no stored rows the row number reads as empty, so the set is shown with no buttons.
+            var rownmber = dt_btnInfo.Rows.Count > 0 ? dt_btnInfo.Rows[0]["btnRowNumber"].ToString() : "";
             if (rownmber.Equals(""))
             {
                 sysFromOption.num_rownum.Value = 2;
@@ -1067,7 +1068,8 @@ namespace AutoControl
             // dt_btnInfo is set before the count boxes change, because their ValueChanged handler
             // rebuilds rows from it.
             dt_btnInfo = BtnsaveInfo.SelectFLBtnInfoByRoadID();
-            var rownmber = dt_btnInfo.Rows[0]["btnRowNumber"].ToString();
+            // With no stored rows the row number reads as empty, so the set is shown with no buttons.
+            var rownmber = dt_btnInfo.Rows.Count > 0 ? dt_btnInfo.Rows[0]["btnRowNumber"].ToString() : "";
             if (rownmber.Equals(""))
             {
                 sysFromOption.num_rownum.Value = 2;

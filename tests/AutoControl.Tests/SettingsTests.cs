@@ -258,5 +258,90 @@ namespace AutoControl.Tests
                 Assert.True(buttons[3].Top > buttons[0].Top);
             }
         }
+
+        // ---- Settings handlers of SysOption and CSBtnSaveInfo: the row a user picks, empty button tables ----
+
+        /// <summary>Runs a statement on RemoteDb.db3, as a second lane or an emptied table would leave it.</summary>
+        static void DbRun(string sql)
+        {
+            new SQLiteDBHelper(Path.Combine(TestDb.Folder, "RemoteDb.db3")).ExecuteNonQuery(sql, null);
+        }
+
+        [Fact]
+        public void TheLanePickedInTheGridIsTheOneEditedAndDeleted()
+        {
+            DbRun("insert into StoneParameter (RightTime, stoneName, laneid) values ('5', '碎石', 'LANE02')");
+            Private.Field<LaneHelper>(window, "lane").FindLaneInfo(page.dg_stone);
+            Assert.Equal(new[] { "LANE02", "LANE01" }, Column(page.dg_stone, 17));
+
+            Pick(page.dg_stone, 1, "dataGridViewCellClick");
+            page.tb_RightTime.Text = "7";
+            Assert.Equal(new[] { "更新成功" }, Click("sysFromOption_Btnn_StoneEdit"));
+            Assert.Equal(new[] { "LANE01 7", "LANE02 5" }, Db("select laneid||' '||RightTime from StoneParameter order by id"));
+
+            Pick(page.dg_stone, 1, "dataGridViewCellClick");
+            Assert.Equal(new[] { "删除成功" }, Click("sysFromOption_Btn_StoneDel"));
+            Assert.Equal(new[] { "LANE02" }, Db("select laneid from StoneParameter"));
+        }
+
+        [Fact]
+        public void ThePlcPointPickedInTheGridIsTheOneDeleted()
+        {
+            string[] ids = Column(page.dg_point, 0);
+            Pick(page.dg_point, 1, "dgPointCellClick");
+            Click("sysFromOption_Btn_PointDel_Click");
+            Assert.Empty(Db("select ID from PlcPoint where ID=" + ids[1]));
+            Assert.Equal(new[] { ids[0] }, Db("select ID from PlcPoint where ID=" + ids[0]));
+        }
+
+        [Fact]
+        public void AButtonTypeWithNoStoredButtonsShowsAnEmptySet()
+        {
+            DbRun("delete from btnConfig where btnPointType='BL'");
+            page.cb_btnType.SelectedValue = "BL";
+            Assert.Empty(page.dataGridView1.Rows.Cast<DataGridViewRow>());
+            Assert.Empty(page.panel2.Controls.Cast<Control>());
+
+            DbRun("delete from btnConfig where btnPointType='FL'");
+            page.cb_btnType.SelectedValue = "FL";
+            Assert.Empty(page.dataGridView1.Rows.Cast<DataGridViewRow>());
+            Assert.Empty(page.panel2.Controls.Cast<Control>());
+        }
+
+        [Fact]
+        public void AllButtonsAreSavedIntoAnEmptyButtonTable()
+        {
+            object buttons = Private.Field<object>(window, "BtnsaveInfo");
+            Func<int> maxId = () => (int)buttons.GetType().GetMethod("SelectMaxidBtnInfoByRoadID").Invoke(buttons, null);
+            Assert.Equal(10, maxId());
+            Assert.Equal("0", page.cb_btnType.SelectedValue);
+            Assert.Equal(10, page.dataGridView1.Rows.Count);
+
+            DbRun("delete from btnConfig");
+            Assert.Equal(0, maxId());
+            Assert.Equal(new[] { "按钮数据新增成功，更新补料数据和放料数据，然后重新启动系统" }, Click("sysFromOption_BtnAddChange_Click"));
+            Assert.Equal(new[] { "1 btn0 上电 FL", "10 btn9 预装重量 BL" }, Db("select btnID||' '||btnName||' '||btnText||' '||btnPointType from btnConfig where btnID in (1, 10) order by btnID"));
+            Assert.Equal(10, maxId());
+        }
+
+        [Fact]
+        public void ThePointNameEditorOpensOnThePointTheRowAlreadyHolds()
+        {
+            DataGridView grid = page.dataGridView1;
+            Func<int, ComboBox> edit = row =>
+            {
+                grid.CurrentCell = grid.Rows[row].Cells[4];
+                grid.BeginEdit(true);
+                return (ComboBox)grid.EditingControl;
+            };
+            edit(1).SelectedValue = "Sding";
+            Application.DoEvents();
+            grid.EndEdit();
+            Assert.Equal("DB1.DBX0.4", grid.Rows[1].Cells[5].Value);
+
+            Assert.Equal("手动中", edit(1).Text);
+            grid.EndEdit();
+            Assert.Equal("手动中", grid.Rows[1].Cells[4].FormattedValue);
+        }
     }
 }
