@@ -121,7 +121,8 @@ CREATE TABLE PointSpec (
     PointSpecCode TEXT
 );
 
--- Operators; passwords are compared as plain text (UserManager.Login).
+-- Operators; a password is kept as "PBKDF2$" and base64 of a 16-byte salt and the 32-byte PBKDF2
+-- (SHA256, 100000 rounds) hash (UserManager.HashPassword); one without that mark is plain text.
 CREATE TABLE User (
     id       INTEGER PRIMARY KEY AUTOINCREMENT,
     username TEXT,
@@ -230,7 +231,8 @@ INSERT INTO PointPro (PointProName, PointProCode) VALUES ('只读', 'isRead'), (
 INSERT INTO Pointtype (PonttypeName, Ponttype) VALUES ('放料', 'FL'), ('补料', 'BL');
 INSERT INTO PointSpec (PointSpecName, PointSpecCode) VALUES ('布尔', 'boolea'), ('浮点', 'dfloat');
 
-INSERT INTO User (username, password) VALUES ('admin', '123456');
+-- admin / 123456
+INSERT INTO User (username, password) VALUES ('admin', 'PBKDF2$n3U+8Ki/BBTBukXkpD5tmisbZgPfTRJPBRYQNHZvMaqViepgohpxo2ikrVSkP7J1');
 
 -- FL: 4 buttons, 2 per row; BL: 6 buttons, 3 per row. Addresses equal the PlcPoint addresses.
 INSERT INTO btnConfig (btnID, btnName, btnText, btnBackImage, btnBackImageDown, btnPoint, btnPointaddress,

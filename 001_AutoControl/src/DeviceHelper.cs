@@ -476,12 +476,12 @@ namespace AutoControl
         }
 
         /// <summary>
-        /// dv.Rows.Count is checked, but SelectedRows[0] is read without a check. If nothing is
-        /// selected, this throws.
+        /// Deletes the property selected in dvOption of the device selected in dv; with no row
+        /// selected in either grid it says so.
         /// </summary>
         public void DelDevicesPro(DataGridView dv,DataGridView dvPor,DataGridView dvOption)
         {
-            if (dv.Rows.Count > 0)
+            if (dv.SelectedRows.Count > 0 && dvOption.SelectedRows.Count > 0)
             {
                 string s = dv.SelectedRows[0].Cells[0].Value.ToString();
                 string ss = dvOption.SelectedRows[0].Cells[0].Value.ToString();

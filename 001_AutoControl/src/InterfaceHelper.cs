@@ -197,7 +197,8 @@ namespace AutoControl
         {
             try
             {
-                bool Result = false;
+                // A blank type, an empty address or a zero count makes the result false.
+                bool Result = true;
                 if (Lcontrol.Count > 0)
                 {
 
@@ -210,11 +211,10 @@ namespace AutoControl
                             case "cb_interfaceType":
                                 ComboBox cb = (ComboBox)Lcontrol[i];
                                 //如果选中，则返回选中项的文本 
-                                if (cb.Text != " " | !cb.SelectedValue.Equals("0"))
+                                if (cb.Text != "" && !cb.SelectedValue.ToString().Equals("0"))
                                 {
                                     InterfaceName = cb.Text.ToString();
                                     interfaceNameId = cb.SelectedValue.ToString();
-                                    Result = true;
                                 }
                                 else
                                 {
@@ -230,20 +230,16 @@ namespace AutoControl
                                 else
                                 {
                                     InterfaceAddress = Lcontrol[i].Text;
-                                    Result = true;
                                 }
                                 break;
+                            // rd_get starts checked and shares the page with rd_post, so one of
+                            // the two is always checked.
                             //接口方式Get
                             case "rd_get":
                                 RadioButton rb1 = (RadioButton)Lcontrol[i];
                                 if (rb1.Checked)
                                 {
                                     InterfaceSpec = rb1.Text;
-                                    Result = true;
-                                }
-                                else
-                                {
-                                    Result = false;
                                 }
                                 break;
                             //接口方式Post
@@ -252,11 +248,6 @@ namespace AutoControl
                                 if (rb2.Checked)
                                 {
                                     InterfaceSpec = rb2.Text;
-                                    Result = true;
-                                }
-                                else
-                                {
-                                    Result = false;
                                 }
                                 break;
                             // A count of "0" counts as not filled in, and InterfaceNum keeps its
@@ -269,7 +260,6 @@ namespace AutoControl
                                 else
                                 {
                                     InterfaceNum = Lcontrol[i].Text;
-                                    Result = true;
                                 }
                                 break;
 

@@ -159,8 +159,7 @@ namespace AutoControl
             }
             catch (Exception e)
             {
-               
-                // Exceptions are swallowed and reported only as false, with no message shown.
+                MessageBox.Show("新增失败：" + e.Message, "消息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return false;
             }
         }
@@ -187,7 +186,7 @@ namespace AutoControl
             }
             catch (Exception e)
             {
-               
+                MessageBox.Show("删除不成功：" + e.Message, "消息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return false;
             }
         }
@@ -226,6 +225,7 @@ namespace AutoControl
             }
             catch (Exception ex)
             {
+                MessageBox.Show("更新不成功：" + ex.Message, "消息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return false;
             }
         }

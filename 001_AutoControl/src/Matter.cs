@@ -119,15 +119,14 @@ namespace AutoControl
         }
 
         /// <summary>
-        /// This is the same lookup for a Matter whose fields are already text, filtered on the
-        /// matteryzWeight column. It returns null rather than an empty string when nothing matches
-        /// or the query fails.
+        /// This is the same lookup for a Matter whose fields are already text. It returns null
+        /// rather than an empty string when nothing matches or the query fails.
         /// </summary>
         public string GetMatterOpt(Matter mat)
         {
             try
             {
-                string sqlstr = "select * from  Matter  where CarLength=@CarLength and CarWidth=@CarWidth and CarHeight=@CarHeight and matteryzWeight=@matteryzWeight ";
+                string sqlstr = "select * from  Matter  where CarLength=@CarLength and CarWidth=@CarWidth and CarHeight=@CarHeight and yzWeight=@yzWeight ";
                 // A null property is sent as an empty string, so it only matches rows where that
                 // column holds empty text.
                 SQLiteParameter[] parameters = new SQLiteParameter[]
@@ -135,7 +134,7 @@ namespace AutoControl
                     new SQLiteParameter("@CarLength", mat.CarLength ?? ""),
                     new SQLiteParameter("@CarWidth", mat.CarWidth ?? ""),
                     new SQLiteParameter("@CarHeight", mat.CarHeight ?? ""),
-                    new SQLiteParameter("@matteryzWeight", mat.MatterYzWeight ?? "")
+                    new SQLiteParameter("@yzWeight", mat.MatterYzWeight ?? "")
                 };
                
                
@@ -254,11 +253,11 @@ namespace AutoControl
         /// <returns></returns>
         public bool CheckMatter(Matter mt, List<TextBox> MatterTxt)
         {
-            // Copies every non-empty box text into mt, and an empty list gives false. tb_id is not
-            // checked. mt keeps the texts already copied even when false is returned.
+            // Copies every non-empty box text into mt; an empty box or an empty list gives false.
+            // tb_id is not checked. mt keeps the texts already copied even when false is returned.
             try
             {
-                bool state = false;
+                bool state = true;
                 if (MatterTxt.Count > 0)
                 {
                     for (int i = 0; i < MatterTxt.Count; i++)
@@ -274,7 +273,6 @@ namespace AutoControl
                                 else
                                 {
                                     mt.CarLength = MatterTxt[i].Text;
-                                    state = true;
                                 }
                                 break;
                             case "tb_carwidth":
@@ -285,7 +283,6 @@ namespace AutoControl
                                 else
                                 {
                                     mt.CarWidth = MatterTxt[i].Text;
-                                    state = true;
                                 }
                                 break;
                             case "tb_carheight":
@@ -296,7 +293,6 @@ namespace AutoControl
                                 else
                                 {
                                     mt.CarHeight = MatterTxt[i].Text;
-                                    state = true;
                                 }
                                 break;
                             case "tb_yzweight":
@@ -307,7 +303,6 @@ namespace AutoControl
                                 else
                                 {
                                     mt.MatterYzWeight = MatterTxt[i].Text;
-                                    state = true;
                                 }
                                 break;
                             case "tb_matterheight":
@@ -318,7 +313,6 @@ namespace AutoControl
                                 else
                                 {
                                     mt.MatterHeight = MatterTxt[i].Text;
-                                    state = true;
                                 }
                                 break;
                         }

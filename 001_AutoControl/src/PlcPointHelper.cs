@@ -63,10 +63,9 @@ namespace AutoControl
         {
             try
             {
-                // Each recognised control overwrites flag, so the result reflects only the last
-                // recognised control in the list. Earlier empty fields do not make it false.
-                // Controls with other names are ignored.
-                bool flag = false;
+                // Any recognised control left empty makes flag false. Controls with other names
+                // are ignored.
+                bool flag = true;
                 if (Lcontrol.Count > 0)
                 {
                     for (int i = 0; i < Lcontrol.Count; i++)
@@ -86,7 +85,6 @@ namespace AutoControl
                                 else
                                 {
                                     PointType = pointtype.SelectedValue.ToString();
-                                    flag = true;
                                 }
                                 break;
                             case "cb_pointName":
@@ -98,7 +96,6 @@ namespace AutoControl
                                 else
                                 {
                                     PointName = pointName.SelectedValue.ToString();
-                                    flag = true;
                                 }
                                 break;
                             case "txt_pointAddress":
@@ -109,7 +106,6 @@ namespace AutoControl
                                 else
                                 {
                                     PointAddress = Lcontrol[i].Text;
-                                    flag = true;
                                 }
                                 break;
                             case "cb_pointPro":
@@ -132,7 +128,6 @@ namespace AutoControl
                                         isWrite = "0";
                                         isRead = "1";
                                     }
-                                    flag = true;
                                 }
                                 break;
                             case "cb_pointSpec":
@@ -150,7 +145,6 @@ namespace AutoControl
                                     { DataSpe = "1"; }
                                     if (pointSpec.SelectedValue.Equals("dfloat"))
                                     { DataSpe = "2"; }
-                                    flag = true;
                                 }
                                 break;
                             case "tb_info":
@@ -161,7 +155,6 @@ namespace AutoControl
                                 else
                                 {
                                     Des = Lcontrol[i].Text;
-                                    flag = true;
                                 }
                                 break;
                             default:
@@ -199,7 +192,7 @@ namespace AutoControl
                     {
                         case "cb_pointtype":
                             ComboBox pointtype = (ComboBox)Lcontrol[i];
-                            if (pointtype.Text.Equals("") | pointtype.SelectedValue.Equals("0"))
+                            if (pointtype.Text.Equals("") || pointtype.SelectedValue.Equals("0"))
                             { }
                             else
                             { 
@@ -211,7 +204,7 @@ namespace AutoControl
                             break;
                         case "cb_pointName":
                             ComboBox pointName = (ComboBox)Lcontrol[i];
-                            if (pointName.Text.Equals("") | pointName.SelectedValue.Equals("0"))
+                            if (pointName.Text.Equals("") || pointName.SelectedValue.Equals("0"))
                             { }
                             else
                             {
@@ -230,7 +223,7 @@ namespace AutoControl
                             break;
                         case "cb_pointPro":
                             ComboBox pointPro = (ComboBox)Lcontrol[i];
-                            if (pointPro.Text.Equals("") | pointPro.SelectedValue.Equals("0"))
+                            if (pointPro.Text.Equals("") || pointPro.SelectedValue.Equals("0"))
                             { }
                             else
                             {
@@ -249,7 +242,7 @@ namespace AutoControl
                             break;
                         case "cb_pointSpec":
                             ComboBox pointSpec = (ComboBox)Lcontrol[i];
-                            if (pointSpec.Text.Equals("") | pointSpec.SelectedValue.Equals("0"))
+                            if (pointSpec.Text.Equals("") || pointSpec.SelectedValue.Equals("0"))
                             { }
                             else
                             {

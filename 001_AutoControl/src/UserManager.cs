@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.SQLite;
 using System.Linq;
 using System.Reflection;
+using System.Security.Cryptography;
 using System.Windows.Forms;
 
 namespace AutoControl
@@ -26,6 +27,38 @@ namespace AutoControl
         }
 
         /// <summary>
+        /// 密码散列的标记；其后是 base64 的16字节盐和32字节 PBKDF2(SHA256) 散列
+        /// </summary>
+        private const string HashMark = "PBKDF2$";
+
+        /// <summary>
+        /// 密码加盐散列，存入 password 列
+        /// </summary>
+        private static string HashPassword(string password)
+        {
+            using (Rfc2898DeriveBytes kdf = new Rfc2898DeriveBytes(password, 16, 100000, HashAlgorithmName.SHA256))
+            {
+                return HashMark + Convert.ToBase64String(kdf.Salt.Concat(kdf.GetBytes(32)).ToArray());
+            }
+        }
+
+        /// <summary>
+        /// 核对密码；早先的库中没有标记的密码是明文
+        /// </summary>
+        private static bool CheckPassword(string password, string stored)
+        {
+            if (stored == null || !stored.StartsWith(HashMark, StringComparison.Ordinal))
+            {
+                return stored == password;
+            }
+            byte[] saved = Convert.FromBase64String(stored.Substring(HashMark.Length));
+            using (Rfc2898DeriveBytes kdf = new Rfc2898DeriveBytes(password, saved.Take(16).ToArray(), 100000, HashAlgorithmName.SHA256))
+            {
+                return kdf.GetBytes(32).SequenceEqual(saved.Skip(16));
+            }
+        }
+
+        /// <summary>
         /// 验证用户
         /// </summary>
         public bool Login(string username, string password)
@@ -33,14 +66,13 @@ namespace AutoControl
             try
             {
                 DBHelper = new SQLiteDBHelper(SqlCon);
-                string Totals = "select  * from User where  username=@username and password=@password limit 1 ";
+                string Totals = "select password from User where  username=@username ";
                 SQLiteParameter[] parameters =
                 {
-                    new SQLiteParameter("@username", username.Trim()),
-                    new SQLiteParameter("@password", password ?? string.Empty)
+                    new SQLiteParameter("@username", username.Trim())
                 };
                 DataTable dt = DBHelper.ExecuteDataTable(Totals, parameters);
-                if (dt.Rows.Count > 0)
+                if (dt.Rows.Cast<DataRow>().Any(row => CheckPassword(password ?? string.Empty, row["password"] as string)))
                 {
                     return true;
                 }
@@ -67,7 +99,7 @@ namespace AutoControl
                     SQLiteParameter[] parameters =
                     {
                         new SQLiteParameter("@username", Username ?? string.Empty),
-                        new SQLiteParameter("@password", Password ?? string.Empty)
+                        new SQLiteParameter("@password", HashPassword(Password ?? string.Empty))
                     };
                     DBHelper = new SQLiteDBHelper(SqlCon);
                     int ia = DBHelper.ExecuteNonQuery(stra, parameters);
@@ -153,11 +185,11 @@ namespace AutoControl
             SQLiteParameter[] parameters = null;
             if (UserName.Equals(""))
             {
-                SqlCon = @"select * from User order by id desc";
+                SqlCon = @"select id,username,'' as password from User order by id desc";
             }
             else
             {
-                SqlCon = @"select * from User where UserName=@UserName order by id desc";
+                SqlCon = @"select id,username,'' as password from User where UserName=@UserName order by id desc";
                 parameters = new SQLiteParameter[] { new SQLiteParameter("@UserName", UserName) };
             }
             DataTable dt = DBHelper.ExecuteDataTable(SqlCon, parameters);
@@ -190,7 +222,7 @@ namespace AutoControl
                     string strd = "update  User set  password=@password where username=@username";
                     SQLiteParameter[] updateParameters =
                     {
-                        new SQLiteParameter("@password", Password ?? string.Empty),
+                        new SQLiteParameter("@password", HashPassword(Password ?? string.Empty)),
                         new SQLiteParameter("@username", Username ?? string.Empty)
                     };
                     int id = DBHelper.ExecuteNonQuery(strd, updateParameters);
@@ -252,7 +284,7 @@ namespace AutoControl
         {
             try
             {
-                string ssa = "select ID as ID,username as 用户,password as 密码 from  User ";
+                string ssa = "select ID as ID,username as 用户,'' as 密码 from  User ";
                 DataTable dt = DBHelper.ExecuteDataTable(ssa, null);
                 if (dt.Rows.Count > 0)
                 {
@@ -263,9 +295,9 @@ namespace AutoControl
                     dv.DataSource = null;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show("用户信息载入失败：" + ex.Message, "通知", MessageBoxButtons.OK);
             }
         }
     }

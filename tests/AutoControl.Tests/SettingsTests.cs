@@ -68,6 +68,8 @@ namespace AutoControl.Tests
             Assert.True(users.Login("admin", "123456"));
             Assert.False(users.Login("admin", "654321"));
             Assert.False(users.Login("", "123456"));
+            Db("update User set password='123456' where username='admin'");
+            Assert.True(users.Login("admin", "123456"));
             using (login form = new login(null))
             {
                 form.Show();
@@ -118,6 +120,7 @@ namespace AutoControl.Tests
 
             Pick(page.dg_hardware, 20, "devicesGridViewCellClick");
             Assert.Equal("21", page.tb_deviceid.Text);
+            Assert.Equal(new[] { "没选中删除的属性值" }, Click("sysFromOption_Btn_DelHardwareProClick"));
             Assert.Equal(new[] { "DBminNum", "DBWdNum", "DBWdMinMum" }, Column(page.dg_hardwareProp, 2));
             page.dg_hardwareProp.Rows[0].Cells[3].Value = "0.8";
             Click("sysFromOption_Btn_AddHardwareProClick");
@@ -138,6 +141,9 @@ namespace AutoControl.Tests
             page.cb_pointtype.SelectedValue = "BL";
             Click("sysFromOption_Btn_PointFind_Click");
             Assert.Equal(new[] { "DownNumber", "MatterHeight" }, Column(page.dg_point, 2));
+            page.cb_pointName.SelectedIndex = -1;
+            Click("sysFromOption_Btn_PointFind_Click");
+            Assert.Equal(new[] { "DownNumber", "MatterHeight" }, Column(page.dg_point, 2));
 
             page.cb_pointtype.SelectedValue = "FL";
             page.cb_pointName.SelectedValue = "yzWeight";
@@ -145,6 +151,10 @@ namespace AutoControl.Tests
             page.cb_pointPro.SelectedValue = "isRead";
             page.cb_pointSpec.SelectedValue = "dfloat";
             page.tb_info.Text = "预装重量2";
+            page.txt_pointAddress.Text = "";
+            Assert.Equal(new[] { "点位相关信息必须填写!" }, Click("sysFromOption_Btn_PointAdd_Click"));
+            Assert.Equal(new[] { "11" }, Db("select count(*) from PlcPoint"));
+            page.txt_pointAddress.Text = "DB1.DBD20";
             Click("sysFromOption_Btn_PointAdd_Click");
             Assert.Equal(new[] { "FL yzWeight 1 0 2 预装重量2 1" }, Db("select pointtype||' '||PointName||' '||isRead||' '||isWrite||' '||dataSpe||' '||des||' '||laneid from PlcPoint where PointAddress='DB1.DBD20'"));
             Assert.Equal("DB1.DBD20", page.dg_point.Rows[0].Cells[3].Value);
@@ -159,9 +169,14 @@ namespace AutoControl.Tests
         {
             Assert.Equal(new[] { "校验接口", "称皮接口", "称毛接口", "图片接口", "打印接口" }, Column(page.dg_interface, 1));
             page.cb_interfaceType.SelectedIndex = 5;
-            page.tb_address.Text = "http://127.0.0.1:8099/print2";
             page.rd_post.Checked = true;
             page.num_csnum.Value = 2;
+            Assert.Equal(new[] { "相关信息必须填写!" }, Click("sysFromOption_btnInterfaceClick"));
+            page.tb_address.Text = "http://127.0.0.1:8099/print2";
+            page.cb_interfaceType.SelectedIndex = 0;
+            Assert.Equal(new[] { "相关信息必须填写!" }, Click("sysFromOption_btnInterfaceClick"));
+            Assert.Equal(new[] { "5" }, Db("select count(*) from interface"));
+            page.cb_interfaceType.SelectedIndex = 5;
             Click("sysFromOption_btnInterfaceClick");
             Assert.Equal(new[] { "打印接口 5 http://127.0.0.1:8099/print2 Post 2" }, Db("select interfaceName||' '||interfaceNameId||' '||interfaceAddress||' '||interfaceSpec||' '||interfaceNumber from interface where interfaceid=6"));
             Assert.Equal(6, page.dg_interface.Rows.Count);
@@ -192,6 +207,7 @@ namespace AutoControl.Tests
             page.tb_matterheight.Text = "1.0";
             Click("sysFromOption_Btn_matteradd_Click");
             Assert.Equal(new[] { "1.2 0.8", "1.5 1.0" }, Db("select carheight||' '||matterheight from Matter order by carid"));
+            Assert.Equal("1.0", new Matter().GetMatterOpt(new Matter { CarLength = "13", CarWidth = "2.5", CarHeight = "1.5", MatterYzWeight = "40" }));
             Assert.Equal(2, page.dg_matter.Rows.Count);
 
             Click("sysFromOption_Btn_matterfind_Click");
@@ -201,6 +217,10 @@ namespace AutoControl.Tests
             Pick(page.dg_matter, 0, "MatterdataGridViewCellClick");
             Assert.Equal("1.0", page.tb_matterheight.Text);
             page.tb_matterheight.Text = "1.1";
+            page.tb_carlength.Text = "";
+            Assert.Equal(new[] { "料尖信息更新失败" }, Click("sysFromOption_Btn_matteredit_Click"));
+            Assert.Equal(new[] { "13 1.0" }, Db("select carlength||' '||matterheight from Matter where carid=2"));
+            page.tb_carlength.Text = "13";
             Assert.Equal(new[] { "料尖信息更新成功" }, Click("sysFromOption_Btn_matteredit_Click"));
             Assert.Equal(new[] { "13 2.5 1.5 40 1.1" }, Db("select carlength||' '||carwidth||' '||carheight||' '||yzweight||' '||matterheight from Matter where carid=2"));
 
@@ -216,12 +236,16 @@ namespace AutoControl.Tests
             page.tb_username.Text = "op1";
             page.tb_password.Text = "pw1";
             Assert.Equal(new[] { "新增成功" }, Click("sysFromOption_Btn_UserAdd_Click"));
-            Assert.Equal(new[] { "pw1" }, Db("select password from User where username='op1'"));
+            Assert.NotEqual("pw1", Db("select password from User where username='op1'").Single());
+            Assert.True(new UserManager().Login("op1", "pw1"));
             Assert.Equal(new[] { "op1", "admin" }, Column(page.dg_userinfo, 1));
+            Assert.Equal(new[] { "", "" }, Column(page.dg_userinfo, 2));
 
+            string admin = Db("select password from User where username='admin'").Single();
             page.tb_username.Text = "admin";
             Assert.Equal(new[] { "新增失败" }, Click("sysFromOption_Btn_UserAdd_Click"));
-            Assert.Equal(new[] { "123456" }, Db("select password from User where username='admin'"));
+            Assert.Equal(new[] { admin }, Db("select password from User where username='admin'"));
+            Assert.True(new UserManager().Login("admin", "123456"));
 
             Pick(page.dg_userinfo, 0, "dgUserCellClick");
             Assert.Equal("op1", page.tb_username.Text);
