@@ -688,9 +688,10 @@ namespace AutoControl
             if (lane.GetLaneInfo(this.laneContrl))
             {
                 // The record updated is keyed by the first cell of the selected row.
-                lane.EditLane(sysFromOption.dg_stone.SelectedRows[0].Cells[0].Value.ToString());
+                // A failed update has shown its own message.
+                bool edited = lane.EditLane(sysFromOption.dg_stone.SelectedRows[0].Cells[0].Value.ToString());
                 lane.FindLaneInfo(sysFromOption.dg_stone);
-                MessageBox.Show("更新成功");
+                if (edited) MessageBox.Show("更新成功");
             }
             else
             {
@@ -799,9 +800,15 @@ namespace AutoControl
         /// <param name="e"></param>
         private void sysFromOption_Btn_matteradd_Click(object sender, EventArgs e)
         {
-            this.mat.CheckMatter(this.mat, this.matControl);
-            this.mat.InsertMatter(this.mat, 1);
-            this.mat.FindMatter(sysFromOption.dg_matter);
+            if (this.mat.CheckMatter(this.mat, this.matControl))
+            {
+                this.mat.InsertMatter(this.mat, 1);
+                this.mat.FindMatter(sysFromOption.dg_matter);
+            }
+            else
+            {
+                MessageBox.Show("料尖信息新增失败");
+            }
         }
 
         /// <summary>

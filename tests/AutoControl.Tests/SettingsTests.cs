@@ -220,6 +220,8 @@ namespace AutoControl.Tests
             page.tb_carlength.Text = "";
             Assert.Equal(new[] { "料尖信息更新失败" }, Click("sysFromOption_Btn_matteredit_Click"));
             Assert.Equal(new[] { "13 1.0" }, Db("select carlength||' '||matterheight from Matter where carid=2"));
+            Assert.Equal(new[] { "料尖信息新增失败" }, Click("sysFromOption_Btn_matteradd_Click"));
+            Assert.Equal(new[] { "1", "2" }, Db("select carid from Matter order by carid"));
             page.tb_carlength.Text = "13";
             Assert.Equal(new[] { "料尖信息更新成功" }, Click("sysFromOption_Btn_matteredit_Click"));
             Assert.Equal(new[] { "13 2.5 1.5 40 1.1" }, Db("select carlength||' '||carwidth||' '||carheight||' '||yzweight||' '||matterheight from Matter where carid=2"));
