@@ -94,8 +94,9 @@ namespace AutoControl
         {
             if (flag)
             {
-                // Ping recovery only sets the flags again; the UDP client is not restarted.
-                if (!IsOnLine && !ServiceState)
+                // Ping recovery only sets the flags again, and only while the UDP client is
+                // registered; the client is not restarted.
+                if (!IsOnLine && !ServiceState && UDPClientManager.ClientExist(Id))
                 {
                     IsOnLine = true;
                     ServiceState = true;

@@ -62,9 +62,8 @@ namespace AutoControl
             try
             {
                 byte[] buffer = args.Data;
-                // The && lets a frame through when only one of the two header bytes matches; a
-                // short buffer throws and is swallowed below.
-                if (buffer[0] != 0x0f && buffer[1] != 0x03)
+                // A short buffer throws and is swallowed below.
+                if (buffer[0] != 0x0f || buffer[1] != 0x03)
                     return;
                 //前三个字节无效
                 byte[] length = new byte[] { buffer[2], 0, 0, 0 };
@@ -127,6 +126,7 @@ namespace AutoControl
         {
             managerUDP.Stop();
             sendCheck.Abort();
+            sendCheck = new Thread(new ThreadStart(sendcheck));
             ServiceState = false;
             IsOnLine = false;
         }
@@ -144,8 +144,8 @@ namespace AutoControl
             {
                 if (!IsOnLine && !ServiceState)
                 {
-                    // A device coming back online is restarted; Stop aborts the poll thread, and
-                    // Start only starts that thread while it is still Unstarted.
+                    // A device coming back online is restarted; Stop aborts the poll thread and
+                    // leaves a fresh one for Start.
                     Stop();
                     Start();
                     cslan.OkInfo = "光栅上线";

@@ -62,7 +62,7 @@ namespace AutoControl
             try
             {
                 byte[] buffer = args.Data;
-                if (buffer[0] != 0x0f && buffer[1] != 0x03)
+                if (buffer[0] != 0x0f || buffer[1] != 0x03)
                     return;
                 //前三个字节无效
                 byte[] length = new byte[] { buffer[2], 0, 0, 0 };
@@ -138,6 +138,7 @@ namespace AutoControl
         {
             managerUDP.Stop();
             sendCheck.Abort();
+            sendCheck = new Thread(new ThreadStart(sendcheck));
             ServiceState = false;
             IsOnLine = false;
         }

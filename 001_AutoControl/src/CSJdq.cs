@@ -80,9 +80,9 @@ namespace AutoControl
         {
             try
             {
-                managerServer.Stop();
                 ServiceState = false;
                 IsOnLine = false;
+                managerServer.Stop();
             }
             catch (Exception ex)
             { }
@@ -149,7 +149,9 @@ namespace AutoControl
 
             }
             catch (Exception ex)
-            { }
+            {
+                cslan.ErroInfo = "继电器发送异常:" + sendMsg;
+            }
 
         }
 

@@ -58,9 +58,7 @@ namespace AutoControl
             try
             {
                 byte[] data = args.Data;
-                // Drops a frame only when both header bytes are wrong; a frame with just one of
-                // them matching still gets through.
-                if (data[0] != 0xAA && data[1] != 0x00)
+                if (data[0] != 0xAA || data[1] != 0x00)
                 {
                     return;
                 }
@@ -103,6 +101,7 @@ namespace AutoControl
         {
             managerUDP.Stop();
             sendCheck.Abort();
+            sendCheck = new Thread(sendcheck);
             ServiceState = false;
             IsOnLine = false;
 

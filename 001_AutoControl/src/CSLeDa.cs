@@ -32,8 +32,8 @@ namespace AutoControl
         }
 
         /// <summary>
-        /// If a client with devType already exists, it is stopped instead of started, and the
-        /// polling thread is still created and started.
+        /// If a client with devType already exists, it is stopped and started anew, and a polling
+        /// thread is created and started.
         /// </summary>
         public override void Start()
         {
@@ -41,16 +41,13 @@ namespace AutoControl
             {
                 if (Communicatn.UDP.UDPClientManager.ClientExist(devType))
                 {
-                    this.tcm.Stop();
+                    new Communicatn.UDP.UDPClientManager(devType).Stop();
                 }
-                else
-                {
-                    this.tcm = new Communicatn.UDP.UDPClientManager(devType);
-                    tcm.Start(Port);
-                    tcm.UDPMessageReceived += manager_UDPMessageReceived;
-                    this.ServiceState = true;
-                    IsOnLine = true;
-                }
+                this.tcm = new Communicatn.UDP.UDPClientManager(devType);
+                tcm.Start(Port);
+                tcm.UDPMessageReceived += manager_UDPMessageReceived;
+                this.ServiceState = true;
+                IsOnLine = true;
                 sendCheck = new Thread(new ThreadStart(sendcheck));
                 if (sendCheck.ThreadState == ThreadState.Unstarted)
                 {
@@ -97,7 +94,7 @@ namespace AutoControl
                     return;
                 }
                 byte[] b = args.Data.Take(7).ToArray<byte>();
-                if (b[0] != 0x01 && b[1] != 0x03 && b[2] != 0x02)
+                if (b[0] != 0x01 || b[1] != 0x03 || b[2] != 0x02)
                 {
                     return;
                 }

@@ -40,6 +40,7 @@ namespace AutoControl
             }
             catch (Exception)
             {
+                cslan.ErroInfo = "地磅启动异常";
             }
         }
 
@@ -128,7 +129,7 @@ namespace AutoControl
                     if (arry.Length == int.Parse(Wd_Number) + 1)
                     {
                         string[] arryCopy = checkWeightStatus.Remove(checkWeightStatus.Length - 1, 1).ToString().Split(',').ToArray();
-                        Array.Sort(arryCopy);
+                        Array.Sort(arryCopy, (x, y) => float.Parse(x).CompareTo(float.Parse(y)));
                         checkWeightStatus.Clear();
                         if (float.Parse(arryCopy[arryCopy.Length - 1]) - float.Parse(arryCopy[0]) > float.Parse(Wd_Weight))
                         {

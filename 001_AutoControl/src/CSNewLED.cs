@@ -124,7 +124,7 @@ namespace AutoControl
                 //发送车牌数据
                 case 2:
                     NmBytes(arrContent, arrUid, nFontName,
-                arrFontSize, arrFontColor, Ip, Port);
+                arrFontSize, arrFontColor, IP, Port);
                     Console.WriteLine("下发内码数据" + arrContent + "成功");
                     break;
                 default:
@@ -227,6 +227,7 @@ namespace AutoControl
             catch (Exception p)
             {
                 Console.WriteLine("下发实时采集数据异常:" + p.Message);
+                throw;
             }
         }
 
@@ -253,7 +254,7 @@ namespace AutoControl
                 byte[] space = new byte[9 - uid.Length];
                 // The play id is Uid in ASCII, left-padded with '0' to 9 characters, so 45 becomes
                 // "000000045". A Uid of more than 9 digits makes the padding length negative, and
-                // the exception is caught below.
+                // the exception is printed below and passed on.
                 if (uid.Length != 9)
                 {
                     for (int ii = 0; ii < 9 - uid.Length; ii++)
@@ -400,6 +401,7 @@ namespace AutoControl
             catch (Exception p)
             {
                 Console.WriteLine("下发内码数据异常:" + p.Message);
+                throw;
             }
         }
 

@@ -52,7 +52,8 @@ namespace AutoControl
                 IsOnLine = true;
             }
             catch (Exception ex)
-            {              
+            {
+                cslan.ErroInfo = "扫码启动异常";
             }
         
         }

@@ -106,6 +106,21 @@ namespace AutoControl.Tests
             }
         }
 
+        [Fact]
+        public void AMalformedRelayCommandIsReportedAsAnError()
+        {
+            string before = app.Lane.ErroInfo;
+            try
+            {
+                app.Lane._Jdq.Write("u");
+                Assert.Equal("继电器发送异常:u", app.Lane.ErroInfo);
+            }
+            finally
+            {
+                app.Lane.ErroInfo = before;
+            }
+        }
+
         [Theory]
         [InlineData(9114, 9214, "0F-03-02-0F-00", "0F-03-02-00-00", "HeguangshanOnelength", "0.12", "lb_henggs", "横光栅：0.12")]
         [InlineData(9115, 9215, "0F-03-02-0F-00", "0F-03-02-00-00", "CarBangHeight", "0.62", "lb_shugs", "竖光栅：0.12")]
@@ -133,6 +148,75 @@ namespace AutoControl.Tests
                     Wait.Until(() => Text(display) != shown, 3000);
                     property.SetValue(app.Lane, before);
                 }
+            }
+        }
+
+        [Theory]
+        [InlineData(9114, 9214, "0F-03-02-0F-00", "0F-04-02-FF-00", "0F-03-02-00-00", "HeguangshanOnelength", "0.12")]
+        [InlineData(9115, 9215, "0F-03-02-0F-00", "0F-04-02-FF-00", "0F-03-02-00-00", "CarBangHeight", "0.62")]
+        [InlineData(9118, 9218, "AA-00-00-00-00-00-00-00-04-D2", "AB-00-00-00-00-00-00-00-10-00", "AA-00-00-00-00-00-00-00-00-00", "FrontOneDis", "1.234")]
+        [InlineData(9119, 9219, "AA-00-00-00-00-00-00-00-04-D2", "AB-00-00-00-00-00-00-00-10-00", "AA-00-00-00-00-00-00-00-00-00", "BackOneDis", "1.234")]
+        public void SensorRepliesWithOneWrongHeaderByteAreIgnored(int devicePort, int lanePort, string reply, string wrongHeader, string clear, string value, string expected)
+        {
+            PropertyInfo property = typeof(CSlane).GetProperty(value);
+            object before = property.GetValue(app.Lane);
+            using (DevicePlayer device = new DevicePlayer(devicePort, lanePort))
+            {
+                try
+                {
+                    device.Send(Bytes(reply));
+                    Assert.True(Wait.Until(() => property.GetValue(app.Lane).ToString() == expected, 3000));
+                    device.Send(Bytes(wrongHeader));
+                    Assert.False(Wait.Until(() => property.GetValue(app.Lane).ToString() != expected, 1000));
+                }
+                finally
+                {
+                    device.Send(Bytes(clear));
+                    property.SetValue(app.Lane, before);
+                }
+            }
+        }
+
+        [Fact]
+        public void ALaserStoppedAndStartedAgainKeepsPolling()
+        {
+            CSJgDistinct laser = new CSJgDistinct(app.Lane, "JGTest") { Ip = "127.0.0.1", Port = 9318, BindPort = 9418 };
+            string query = "AA-00-00-20-00-01-00-06-27";
+            using (DevicePlayer device = new DevicePlayer(9318, 9418))
+            {
+                try
+                {
+                    laser.Start();
+                    Assert.Equal(query, BitConverter.ToString(device.Receive() ?? new byte[0]));
+                    laser.Stop();
+                    laser.Start();
+                    Assert.Equal(query, BitConverter.ToString(device.Receive() ?? new byte[0]));
+                }
+                finally
+                {
+                    laser.Stop();
+                }
+            }
+        }
+
+        [Fact]
+        public void ARadarStartedASecondTimeStillTakesReplies()
+        {
+            CSLeDa radar = new CSLeDa(app.Lane, "LEDATest") { Ip = "127.0.0.1", Port = 9316 };
+            float before = app.Lane.BackOneDis;
+            try
+            {
+                radar.Start();
+                radar.Start();
+                radar.devType = DeviceType.BlackLEDA;
+                using (DevicePlayer device = new DevicePlayer(0, 9316))
+                    device.Send(Bytes("01-03-02-02-58-00-00"));
+                Assert.True(Wait.Until(() => app.Lane.BackOneDis == 6f, 3000));
+            }
+            finally
+            {
+                radar.Stop();
+                app.Lane.BackOneDis = before;
             }
         }
 

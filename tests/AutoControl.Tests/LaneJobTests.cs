@@ -70,6 +70,17 @@ namespace AutoControl.Tests
         }
 
         [Fact]
+        public void ScaleStabilityComparesTheWeightsAsNumbers()
+        {
+            // The seed's 5 samples and 0.02 t spread: 9.98 to 10.05 is not stable.
+            System.Text.StringBuilder samples = new System.Text.StringBuilder();
+            bool stable = false;
+            foreach (string weight in new[] { "9.98", "10.00", "10.01", "9.99", "10.05" })
+                stable = app.Lane._LoadoMeter.DBstatus(weight, "0.02", "5", samples);
+            Assert.False(stable);
+        }
+
+        [Fact]
         public void TruckOnScaleIsWelcomedAndLeavingClearsOrderResetsLaneAndPowersOff()
         {
             int mark = Output.Mark;
