@@ -457,8 +457,8 @@ namespace AutoControl
             if (BtnMode != null)
             {
                 pl_Model.Controls.Add(BtnMode);
-                BtnMode.Width = pl_btnview.Width;
-                BtnMode.Height = pl_btnview.Height;
+                BtnMode.Width = pl_Model.Width;
+                BtnMode.Height = pl_Model.Height;
                 BtnMode.btn_AutoModel.TextAlign = ContentAlignment.MiddleCenter;
                 BtnMode.btn_HandleModel.TextAlign = ContentAlignment.MiddleCenter;
                 BtnMode.btn_AutoModel.Click += new System.EventHandler(this.ChangeAutoDown);
@@ -753,8 +753,8 @@ namespace AutoControl
                                 if (pb_buttoninfo.Controls[i].Name.Equals(btnName))
                                 {
                                     // For spec "1" the value colours the button: "0" green, "1"
-                                    // red, anything else leaves the colour. For spec "2" the value
-                                    // is appended to the button's current text.
+                                    // red, anything else leaves the colour. For spec "2" the button
+                                    // shows its configured text followed by the current value.
                                     switch (PointSpec)
                                     {
                                         case "1":
@@ -768,7 +768,7 @@ namespace AutoControl
                                             }
                                             break;
                                         case "2":
-                                            pb_buttoninfo.Controls[i].Text = pb_buttoninfo.Controls[i].Text + ":" + btnVlaue.ToString();
+                                            pb_buttoninfo.Controls[i].Text = dtBtnInfo.Select($"btnName='{btnName}'")[0]["btnText"] + ":" + btnVlaue.ToString();
                                             break;
                                     }
 
@@ -958,8 +958,11 @@ namespace AutoControl
                         this.tb_otherinfo.Text = "图:" + CsLane.Cameraimg.ToString();
                         // pb_camerathree is also the target of the third live stream started in
                         // Form1_Load. Image.FromFile keeps the snapshot file open while the image
-                        // is shown.
+                        // is shown, so the previous snapshot is disposed once the new one is in
+                        // place.
+                        Image last = this.pb_camerathree.Image;
                         this.pb_camerathree.Image = Image.FromFile(cslane.Cameraimg);
+                        if (last != null) last.Dispose();
                         this.pb_camerathree.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
                     }));
                 }
@@ -1061,8 +1064,10 @@ namespace AutoControl
                         if (cslane.PlateNumberImagePath != null)
                         {
                             // Only a null path is skipped; an empty or missing path throws and the
-                            // catch leaves the previous image.
+                            // catch leaves the previous image, which is otherwise disposed.
+                            Image last = this.pb_camerafour.Image;
                             this.pb_camerafour.Image = Image.FromFile(cslane.PlateNumberImagePath);
+                            if (last != null) last.Dispose();
                             this.pb_camerafour.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
                         }
 
@@ -1315,9 +1320,12 @@ namespace AutoControl
         {
             try
             {
-                CsLane.StopService();
-                // The lane service is stopped before the application restarts.
+                // Restart closes the forms before it starts the new instance, and the closing
+                // handler ends the process, so it is taken off first. StopService also ends the
+                // process, so it runs once the new instance has been started.
+                this.FormClosing -= FrmShowHostOne_FormClosing;
                 Application.Restart();
+                CsLane.StopService();
             }
             catch (Exception)
             {

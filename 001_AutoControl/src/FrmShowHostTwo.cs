@@ -603,8 +603,8 @@ namespace AutoControl
                 CsLane._Plc.Write(PontType.SdChange, 1, "1");
                 LoadMethod.Movement = StoWageType.HandMovement;
                 btnStuts(StoWageType.HandMovement);
-                BtnMode.btn_AutoModel.Enabled = false;
-                BtnMode.btn_HandleModel.Enabled = true;
+                BtnMode.btn_AutoModel.Enabled = true;
+                BtnMode.btn_HandleModel.Enabled = false;
             }
             catch (Exception ex)
             {
@@ -696,11 +696,11 @@ namespace AutoControl
                     {
                         Orderinfo.lb_grossWeight.Text = "毛  重:   " + cSlane.GrossWeight.ToString();
                         // Net weight is parsed back out of the two label texts, taking the part
-                        // after the ASCII ':'. Both labels must be in the form written by
-                        // TareWeightChanged and the line above; any other text throws, and the
-                        // exception is logged. Example: "毛  重:   40.5" and "皮  重:   12.3" give
-                        // 40.5 - 12.3 = "28.20".
-                        Orderinfo.lb_jWeight.Text = "净  重:   " + ((float.Parse(Orderinfo.lb_grossWeight.Text.Split(new char[]{ ':' })[1]) - float.Parse(Orderinfo.lb_tareWeight.Text.Split(new char[]{ ':' })[1])).ToString("F2"));
+                        // after the colon: the ASCII ':' written by TareWeightChanged and the line
+                        // above, or the full-width '：' written by the weight and clear handlers.
+                        // A label with no number after it throws, and the exception is logged.
+                        // Example: "毛  重:   40.5" and "皮   重：12.3" give 40.5 - 12.3 = "28.20".
+                        Orderinfo.lb_jWeight.Text = "净  重:   " + ((float.Parse(Orderinfo.lb_grossWeight.Text.Split(new char[]{ ':', '：' })[1]) - float.Parse(Orderinfo.lb_tareWeight.Text.Split(new char[]{ ':', '：' })[1])).ToString("F2"));
 
                     }));
                 }
@@ -1006,10 +1006,12 @@ namespace AutoControl
                 {
                     this.Invoke(new Action(() =>
                     {
-                        // Image.FromFile keeps the file open while the image is shown. A missing
-                        // or unreadable file throws and is swallowed, and the previous image
-                        // stays.
+                        // Image.FromFile keeps the file open while the image is shown, so the
+                        // previous image is disposed once the new one is in place. A missing or
+                        // unreadable file throws and is swallowed, and the previous image stays.
+                        Image last = pb_camerathree.Image;
                         pb_camerathree.Image = Image.FromFile(cslane.Cameraimg);
+                        if (last != null) last.Dispose();
                         pb_camerathree.SizeMode = PictureBoxSizeMode.StretchImage;
 
                     }));
@@ -1094,8 +1096,10 @@ namespace AutoControl
                         if (cslane.PlateNumberImagePath != null)
                         {
                             // A null path leaves the current picture in place. The image file
-                            // stays open while it is shown.
+                            // stays open while it is shown, and the previous one is disposed.
+                            Image last = pb_camerafour.Image;
                             pb_camerafour.Image = Image.FromFile(cslane.PlateNumberImagePath);
+                            if (last != null) last.Dispose();
                             pb_camerafour.SizeMode = PictureBoxSizeMode.StretchImage;
                         }
                     }));
@@ -1402,9 +1406,12 @@ namespace AutoControl
         {
             try
             {
-                CsLane.StopService();
-                // The service is stopped before the new instance starts.
+                // Restart closes the forms before it starts the new instance, and the closing
+                // handler ends the process, so it is taken off first. StopService also ends the
+                // process, so it runs once the new instance has been started.
+                this.FormClosing -= FrmShowHostOne_FormClosing;
                 Application.Restart();
+                CsLane.StopService();
             }
             catch (Exception ex)
             {

@@ -137,6 +137,20 @@ namespace AutoControl.Tests
             Assert.False(Flag("IsChecked"));
         }
 
+        /// <summary>Tare and gross as the lane raises them, once the weight display has rewritten the tare label.</summary>
+        [Fact]
+        public void GrossWeightShowsTheNetWeightAfterTheWeightDisplayRewroteTheTare()
+        {
+            Arrive();
+            Send(9102, 9202, new byte[] { 0xBB, 0xFF, 0x01, 0x1A, 0x2B, 0x3C, 0x4D });
+            Assert.True(Wait.Until(() => app.Lane.OrderCode == "DD20240001" && PowerOn, 5000));
+            app.Lane.TareWeight = "10";
+            Weigh(10, 3);
+            Assert.True(Wait.Until(() => app.Ui(() => Order.lb_tareWeight.Text) == "皮   重：10", 3000));
+            app.Lane.GrossWeight = "30";
+            Assert.Equal("净  重:   20.00", app.Ui(() => Order.lb_jWeight.Text));
+        }
+
         [Fact]
         public void ManualLoadingPowersThePlcOnAndClosesAtThePreload()
         {

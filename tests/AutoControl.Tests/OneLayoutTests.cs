@@ -1,5 +1,8 @@
 using System;
+using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using S7.Net;
 using ToolContrlibary;
@@ -84,6 +87,48 @@ namespace AutoControl.Tests
                     foreach (string bit in new[] { "0.0", "0.1", "0.2", "0.3", "0.5", "0.6" }) plc.Write("DB1.DBX" + bit, false);
                 }
             }
+        }
+
+        /// <summary>A value button (btnPointspec 2) on the main panel shows its PLC point's current value.</summary>
+        [Fact]
+        public void ValueButtonShowsThePlcPointsCurrentValue()
+        {
+            Plc plc = new Plc(CpuType.S71200, "127.0.0.1", 0, 1);
+            SQLiteDBHelper db = new SQLiteDBHelper(Path.Combine(TestDb.Folder, "RemoteDb.db3"));
+            Action reload = () => app.Ui(() => typeof(FrmShowHostOne).GetMethod("LoadBtnInfo", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(app.Form, null));
+            db.ExecuteNonQuery("insert into btnConfig (btnID, btnName, btnText, btnBackImage, btnBackImageDown, btnPoint, btnPointaddress, btnPointspec, btnPointdz, btnRowNumber, btnNumber, btnTextIndex, btnPointType) " +
+                "values (11, 'btn10', '料尖高度', '', '', '料尖高度', 'DB1.DBD16', '2', '0', '2', '5', 'MatterHeight', 'FL')", null);
+            db.ExecuteNonQuery("update btnConfig set btnNumber = '5' where btnPointType = 'FL'", null);
+            try
+            {
+                reload();
+                Control button = app.Ui(() => app.Field<Panel>("pb_buttoninfo").Controls["btn10"]);
+                plc.Write("DB1.DBD16", 1.5f);
+                Assert.True(Wait.Until(() => app.Ui(() => button.Text) == "料尖高度:1.50", 5000));
+                plc.Write("DB1.DBD16", 2.5f);
+                Assert.True(Wait.Until(() => app.Ui(() => button.Text) != "料尖高度:1.50", 5000));
+                Assert.Equal("料尖高度:2.50", app.Ui(() => button.Text));
+            }
+            finally
+            {
+                db.ExecuteNonQuery("delete from btnConfig where btnID = 11", null);
+                db.ExecuteNonQuery("update btnConfig set btnNumber = '4' where btnPointType = 'FL'", null);
+                reload();
+                plc.Write("DB1.DBD16", 0f);
+            }
+        }
+
+        /// <summary>Each snapshot of the scale camera takes the place of the one shown, which is released.</summary>
+        [Fact]
+        public void CameraSnapshotReleasesThePreviousOne()
+        {
+            PictureBox box = app.Field<PictureBox>("pb_camerathree");
+            app.Lane._Chk.Write("1");
+            Image first = app.Ui(() => box.Image);
+            Assert.NotNull(first);
+            app.Lane._Chk.Write("1");
+            Assert.NotSame(first, app.Ui(() => box.Image));
+            Assert.Throws<ArgumentException>(() => first.Width);
         }
 
         /// <summary>识别 re-triggers the recognition camera, whose last plate (京B67890, order 1002) is checked again.</summary>
