@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 namespace AutoControl
 {
     /// <summary>
@@ -20,12 +21,17 @@ namespace AutoControl
         private PingIp ping;
         private CSlane cslan;
         /// <summary>
-        /// Static command slot read by every instance's ImageGet loop: 1 takes a JPEG, 2 fires a
+        /// This camera's command slot, read by its own ImageGet loop: 1 takes a JPEG, 2 fires a
         /// trigger, and any other value (3 after a command) makes the loop idle.
         /// </summary>
-        private static int Zp;
+        private int Zp;
         private static Dictionary<string, int> IportD = new Dictionary<string, int>();
         private static Dictionary<string, string> GetD = new Dictionary<string, string>();
+        /// <summary>
+        /// The lane of each logged-in camera, by SDK user ID, so that the one plate callback
+        /// updates the lane of the camera that raised the result.
+        /// </summary>
+        private static Dictionary<int, CSlane> LaneD = new Dictionary<int, CSlane>();
         public delegate void MSGCallBack(int lCommand, ref CHCNetSDKDllCopy.NET_DVR_ALARMER pAlarmer, IntPtr pAlarmInfo, uint dwBufLen, IntPtr pUser);
 
         private CameraType _cameraType;
@@ -36,7 +42,7 @@ namespace AutoControl
         /// <summary>
         /// Held in a static field so the garbage collector cannot reclaim the delegate while native
         /// code still calls it; it is registered once per process, whichever instance gets there
-        /// first.
+        /// first, and finds each result's lane in LaneD.
         /// </summary>
         private static MSGCallBack callBackDelegate;
 
@@ -46,8 +52,9 @@ namespace AutoControl
             username = UserName;
             pwd = Password;
             // The polling thread is created here but only started in Start, and a Thread can be
-            // started only once.
+            // started only once. As a background thread it ends with the process.
             CamImage = new Thread(ImageGet);
+            CamImage.IsBackground = true;
         }
 
         /// <summary>
@@ -66,11 +73,11 @@ namespace AutoControl
                 camera.Message = "";
                 camera.MonitorCar = false;
                 camera.CameraConnect = false;
-                // Seeds a 0 user ID so lookups like Stop and Write work before a login succeeds;
-                // Login overwrites it with the real ID.
+                // Seeds user ID -1 (no login; 0 is a valid SDK user ID) so lookups like Stop and
+                // Write work before a login succeeds; Login overwrites it with the real ID.
                 if (!IportD.ContainsKey(Ip))
                 {
-                    IportD.Add(Ip, 0);
+                    IportD.Add(Ip, -1);
                 }
 
                 if (!GetD.ContainsKey(Ip))
@@ -95,9 +102,8 @@ namespace AutoControl
 
         public override void Stop()
         {
-            // Closes the alarm, logs out and calls NET_DVR_Cleanup, which ends the SDK for the
-            // whole process, not just this camera.
-            Exit(IportD[Ip]);
+            // Closes the alarm and logs out; the SDK itself stays up for the other cameras.
+            Recev(IportD[Ip]);
         }
         /// <summary>
         /// Runs the command at once on the caller's thread; a non-numeric message makes int.Parse
@@ -109,11 +115,8 @@ namespace AutoControl
             {
                 if (sendMsg != null)
                 {
-                    // The value also lands in the shared Zp, which ImageGet may read within its
-                    // 200 ms poll before this method resets it to 3.
-                    Zp = int.Parse(sendMsg);
-
-                    switch(Zp)
+                    // The command runs here and is not put in Zp, or ImageGet would run it again.
+                    switch(int.Parse(sendMsg))
                     {
                         case 1:                            try
                             {
@@ -202,6 +205,7 @@ namespace AutoControl
                 rt = Login(Ip, Port, strIP, strPassword);
                 if (rt.Flag)
                 {
+                    lock (LaneD) { LaneD[rt.DeviceID] = cslan; }
                     ServiceState = true;
                     IsOnLine = true;
                     camera.CameraConnect = true;
@@ -233,8 +237,8 @@ namespace AutoControl
 
 
         /// <summary>
-        /// Polls Zp every 200 ms, doing the same work as Write. Because Zp is static, another
-        /// instance's thread may act on a command meant for this camera, using its own IP.
+        /// Polls this camera's Zp every 200 ms, doing the same work as Write; Write runs its
+        /// commands itself and does not pass them through Zp.
         /// </summary>
         public void ImageGet()
         {
@@ -424,8 +428,9 @@ namespace AutoControl
 
         #region 回调函数
         /// <summary>
-        /// Runs on an SDK thread for every armed camera. It handles only the two plate-result
-        /// message types, and pAlarmInfo must point to an NET_ITS_PLATE_RESULT.
+        /// Runs on an SDK thread for every armed camera and updates that camera's lane. It handles
+        /// only the two plate-result message types, and pAlarmInfo must point to an
+        /// NET_ITS_PLATE_RESULT.
         /// </summary>
         private void CallBack(int lCommand, ref CHCNetSDKDllCopy.NET_DVR_ALARMER pAlarmer, IntPtr pAlarmInfo,
             uint dwBufLen, IntPtr pUser)
@@ -436,6 +441,8 @@ namespace AutoControl
                    || lCommand == COMM_UPLOAD_PLATE_RESULT
                   )
                 {
+                    CSlane lane;
+                    lock (LaneD) { lane = LaneD[pAlarmer.lUserID]; }
                     CHCNetSDKDllCopy.NET_ITS_PLATE_RESULT TempInfo = new CHCNetSDKDllCopy.NET_ITS_PLATE_RESULT();
                     uint StructSize = (uint)Marshal.SizeOf(TempInfo);
                     TempInfo =
@@ -490,16 +497,16 @@ namespace AutoControl
                         // is still updated.
                         if(!CarNum.Equals("无牌车"))
                         {
-                            cslan.PlateNumBer = CarNum.ToString();
+                            lane.PlateNumBer = CarNum.ToString();
                         }
-                        cslan.PlateNumberImagePath = Filelog;
+                        lane.PlateNumberImagePath = Filelog;
                        
-                        Log.WriteLog("识别车牌号:"+ cslan.PlateNumBer.ToString());
+                        Log.WriteLog("识别车牌号:"+ lane.PlateNumBer.ToString());
                         Thread.Sleep(200);
                     }
                     catch (Exception ex)
                     { }
-                    
+                    foreach (Image pic in imglist) pic.Dispose();
                 }
             }
             catch (Exception ex)
@@ -514,9 +521,10 @@ namespace AutoControl
         public const int COMM_UPLOAD_PLATE_RESULT = 0x2800; //车检过车抓拍结果(新报警信息类型)        
 
         /// <summary>
-        /// Indexed by SDK user ID, so IDs of 200 or more would fall outside the array.
+        /// Indexed by SDK user ID, so IDs of 200 or more would fall outside the array. -1 marks a
+        /// camera not armed, since 0 is a valid alarm handle.
         /// </summary>
-        private int[] m_lAlarmHandle = new int[200];
+        private int[] m_lAlarmHandle = Enumerable.Repeat(-1, 200).ToArray();
 
 
         #endregion
@@ -587,6 +595,7 @@ namespace AutoControl
                     rt.Message = Ip + "获取参数GetNet_DVR_SNAPCFG成功";
                     rt.Flag = true;
                 }
+                Marshal.FreeHGlobal(ptrNET_DVR_SNAPCFG);
                 return rt;
             }
             catch (Exception ex)

@@ -234,8 +234,11 @@ namespace AutoControl
                         string savepath = @"D:\CamerI\" + recResultEx.chCLIENTIP + @"\" + tpfile + "\\" + Guid.NewGuid().ToString("N").Substring(0, 8) + @".jpg";
                         Log.WriteLog("1savepath:" + savepath);
                         string strrrr = savepath;
-                        System.Drawing.Image picture = System.Drawing.Image.FromStream(new System.IO.MemoryStream(stcResultImageArray));
-                        picture.Save(strrrr);
+                        using (System.IO.MemoryStream stream = new System.IO.MemoryStream(stcResultImageArray))
+                        using (System.Drawing.Image picture = System.Drawing.Image.FromStream(stream))
+                        {
+                            picture.Save(strrrr);
+                        }
 
                         string t = recResultEx.chLicense.ToString();
 

@@ -52,7 +52,7 @@ namespace AutoControl
                 // starting also returns false.
                 if (ip != "")
                 {
-                    if (ip != null && ip != string.Empty && ((name != "" && pwd != "") || (name != null && pwd != null)))
+                    if (ip != null && ip != string.Empty && ((name != "" && pwd != "") && (name != null && pwd != null)))
                     {
                         HaiKangCamNew cam = new HaiKangCamNew(address, port, username, passwd);
                       
@@ -63,13 +63,13 @@ namespace AutoControl
                         // together.
                         CameraNew.Enqueue(cam);
                         CamerIndex.Enqueue(cam.camera.DeviceID);
-                        // The ninth stream exits the oldest camera; after ten calls cameras three
-                        // to ten stay open.
+                        // The ninth stream releases the oldest camera (not the SDK, which the
+                        // others still use); after ten calls cameras three to ten stay open.
                         if (CamerIndex.Count > 8) //如果摄像头显示个数超过8个
                         {
                             HaiKangCamNew tmp = CameraNew.Dequeue();
                             int  ti= CamerIndex.Dequeue();
-                            tmp.Exit(ti);
+                            tmp.Recev(ti);
                         }
 
                         return true;
@@ -135,7 +135,7 @@ namespace AutoControl
                     }
                     if (pb.Name == "pb_camerasix")
                     {
-                        tabpl.Controls.Add(pb, 2, 2);
+                        tabpl.Controls.Add(pb, 1, 2);
                     }
                     if (pb.Name == "pb_cameraserven")
                     {
@@ -143,7 +143,7 @@ namespace AutoControl
                     }
                     if (pb.Name == "pb_cameraeight")
                     {
-                        tabpl.Controls.Add(pb, 3, 3);
+                        tabpl.Controls.Add(pb, 1, 3);
                     }
                     // index must fall within pic from the last InitCamerLoation call, which holds
                     // one or four entries.

@@ -2,6 +2,7 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using static AutoControl.CHCNetSDKDllCopy;
 using System.Runtime.InteropServices; 
@@ -64,9 +65,13 @@ namespace AutoControl
         private uint iLastErr = 0;
         private static Dictionary<string, string> GetD = new Dictionary<string, string>();
         /// <summary>
-        /// 用于保存布防操作得到的控制句柄
+        /// 用于保存布防操作得到的控制句柄; -1 marks a slot not armed, since 0 is a valid handle.
         /// </summary>
-        private int[] m_lAlarmHandle = new int[200];
+        private int[] m_lAlarmHandle = Enumerable.Repeat(-1, 200).ToArray();
+        /// <summary>
+        /// The live view handle from PlayVideo, which Logout stops.
+        /// </summary>
+        private int m_lRealHandle = -1;
         /// <summary>
         /// 用于保存设备的句柄
         /// </summary>
@@ -100,18 +105,19 @@ namespace AutoControl
 
                 camera = new Result();
                 camera.Car = "";
-                camera.DeviceID = 0;
+                camera.DeviceID = -1;
                 camera.Flag = false;
                 camera.Message = "";
                 camera.MonitorCar = false;
 
                 camera.CameraConnect = false;
 
-                // A placeholder handle of 0 means the IportD[Ip] lookups in CameraConnect and
-                // SetAlarm find a key even before Login stores the real handle.
+                // A placeholder handle of -1 (no login; 0 is a valid handle) means the IportD[Ip]
+                // lookups in CameraConnect and SetAlarm find a key even before Login stores the
+                // real handle.
                 if (!IportD.ContainsKey(Ip))
                 {
-                    IportD.Add(Ip, 0);
+                    IportD.Add(Ip, -1);
                 }
                 if (!GetD.ContainsKey(Ip))
                 {
@@ -336,6 +342,7 @@ namespace AutoControl
                     Rst.Message = "获取参数GetNet_DVR_SNAPCFG成功";
                     Rst.Flag = true;
                 }
+                Marshal.FreeHGlobal(ptrNet_DVR_SNAPCFG);
                 return Rst;
             }
             catch (Exception Exp)
@@ -405,7 +412,7 @@ namespace AutoControl
             }
             else
             {
-
+                m_lRealHandle = errcode;
             }
         }
 
@@ -416,7 +423,7 @@ namespace AutoControl
         {
             Result Rst = new Result();
             //关闭预览 Stop live preview
-            NET_DVR_StopRealPlay(sxtID);
+            NET_DVR_StopRealPlay(m_lRealHandle);
 
             Rst.Flag = NET_DVR_Logout(sxtID);
 

@@ -56,6 +56,7 @@ namespace AutoControl
         [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
         public struct NET_DVR_ALARMER
         {
+            public int lUserID;
             [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 128)]
             public string sDeviceIP;
         }
@@ -224,7 +225,7 @@ namespace AutoControl
             lock (users) { users.TryGetValue(lUserID, out cam); }
             if (cam != null && cam.Plate != null)
             {
-                ThreadPool.QueueUserWorkItem(s => Raise(cam.Ip, cam.Plate));
+                ThreadPool.QueueUserWorkItem(s => Raise(lUserID, cam.Ip, cam.Plate));
             }
             return true;
         }
@@ -260,14 +261,15 @@ namespace AutoControl
                 {
                     string text = Encoding.UTF8.GetString(udp.Receive(ref from)).Trim();
                     Camera cam = null;
+                    int id = -1;
                     lock (users)
                     {
-                        foreach (Camera c in users.Values)
+                        foreach (KeyValuePair<int, Camera> c in users)
                         {
-                            if (c.Armed && c.Port == port) { c.Plate = text; cam = c; }
+                            if (c.Value.Armed && c.Value.Port == port) { c.Value.Plate = text; cam = c.Value; id = c.Key; }
                         }
                     }
-                    if (cam != null) Raise(cam.Ip, text);
+                    if (cam != null) Raise(id, cam.Ip, text);
                 }
                 catch (Exception ex)
                 {
@@ -281,9 +283,10 @@ namespace AutoControl
         }
 
         /// <summary>
-        /// Builds the plate result and its picture in unmanaged memory, as the SDK hands them to the callback.
+        /// Builds the plate result and its picture in unmanaged memory, as the SDK hands them to the callback
+        /// with the camera's user ID and IP.
         /// </summary>
-        private static void Raise(string ip, string plate)
+        private static void Raise(int userId, string ip, string plate)
         {
             try
             {
@@ -305,6 +308,7 @@ namespace AutoControl
                 {
                     Marshal.StructureToPtr(result, pResult, false);
                     NET_DVR_ALARMER alarmer = new NET_DVR_ALARMER();
+                    alarmer.lUserID = userId;
                     alarmer.sDeviceIP = ip;
                     callBack(COMM_ITS_PLATE_RESULT, ref alarmer, pResult, (uint)size, IntPtr.Zero);
                 }

@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using S7.Net;
 using ToolContrlibary;
@@ -166,6 +168,32 @@ namespace AutoControl.Tests
             {
                 app.Lane.Cameraimg = before;
                 app.Ui(() => pane.Image = null);
+            }
+        }
+
+        /// <summary>Write takes the snapshot itself; no camera's polling thread takes it again.</summary>
+        [Fact]
+        public void ASnapshotIsTakenOnceThoughTheCamerasPollingThreadsRun()
+        {
+            string before = app.Lane.Cameraimg;
+            List<string> taken = new List<string>();
+            // The first snapshot is held up long enough for every polling thread to look.
+            LaneEvent hold = lane =>
+            {
+                lock (taken) taken.Add(lane.Cameraimg);
+                if (taken.Count == 1) Thread.Sleep(400);
+            };
+            app.Lane.CamervalueChange += hold;
+            try
+            {
+                app.Lane._Chk.Write("1");
+                Thread.Sleep(400);
+                Assert.Single(taken);
+            }
+            finally
+            {
+                app.Lane.CamervalueChange -= hold;
+                app.Lane.Cameraimg = before;
             }
         }
 

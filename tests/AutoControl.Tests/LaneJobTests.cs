@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO.MemoryMappedFiles;
 using System.Reflection;
 using System.Text;
@@ -105,6 +106,50 @@ namespace AutoControl.Tests
             Assert.Equal(plate, app.Lane.CarNum);
             Assert.Equal("碎石", app.Lane.LaneStoneName);
             Assert.Equal(preload, app.Lane.YzWight);
+        }
+
+        /// <summary>
+        /// Runs use while a plate camera of a second lane is started on 127.0.0.1:port, then stops it
+        /// and gives the lane's cameras back their SDK user ID for 127.0.0.1.
+        /// </summary>
+        static void WithAnotherLanesCamera(int port, Action<CSlane> use)
+        {
+            Dictionary<string, int> ids = (Dictionary<string, int>)typeof(CSHK).GetField("IportD", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            int id = ids["127.0.0.1"];
+            CSlane other = new CSlane();
+            CSHK camera = new CSHK(other, "admin", "12345") { Ip = "127.0.0.1", Port = port };
+            camera.Start();
+            try
+            {
+                use(other);
+            }
+            finally
+            {
+                camera.Stop();
+                ids["127.0.0.1"] = id;
+            }
+        }
+
+        /// <summary>Plates from a camera reach that camera's own lane, not the lane of the first camera started.</summary>
+        [Fact]
+        public void APlateCameraReportsToItsOwnLane()
+        {
+            WithAnotherLanesCamera(9130, other =>
+            {
+                Send(0, 9130, "蓝京C24680");
+                Assert.True(Wait.Until(() => other.PlateNumBer == "京C24680", 3000));
+                Assert.NotEqual("京C24680", app.Lane.PlateNumBer);
+            });
+        }
+
+        /// <summary>Stopping one camera releases only that camera, so the lane's recognition camera still reports.</summary>
+        [Fact]
+        public void StoppingAnotherPlateCameraLeavesTheLanesCamerasReporting()
+        {
+            WithAnotherLanesCamera(9131, other => { });
+            Arrive();
+            Send(0, 9108, "蓝京A12345");
+            Assert.True(Wait.Until(() => app.Lane.OrderCode == "DD20240001", 5000));
         }
 
         [Fact]
