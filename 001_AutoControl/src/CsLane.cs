@@ -1559,10 +1559,8 @@ namespace AutoControl
                             {
                                 try
                                 {
-                                    // The curtain state is preset to all clear before the camera
-                                    // trigger. Any blocked state seen after the 300 ms pause
-                                    // therefore comes from a reply that arrived during the pause.
-                                    this.JDQvalue = "x1:False,x2:False,x3:False,x4:False";
+                                    // The curtains are judged by the last state the relay board
+                                    // reported, which the camera trigger leaves as it is.
                                     this._Chk.Write("1");
 
                                 }
@@ -1573,9 +1571,9 @@ namespace AutoControl
 
 
                                 Thread.Sleep(300);
-                                // JDQvalue is never empty straight after the preset above, so this
-                                // check passes even when no relay reply came.
-                                if (this.JDQvalue.Length > 0)
+                                // Until the relay board has reported, the curtains are taken as
+                                // clear from the next pass on (else branch below).
+                                if (!string.IsNullOrEmpty(this.JDQvalue))
                                 {
                                     #region 1#光幕
                                     bool laser1 = false;
@@ -1821,16 +1819,13 @@ namespace AutoControl
                             if (this.IsStop)
                             {
                                 // Whole seconds since the truck was first seen parked. The valve
-                                // opens only on a poll where this equals OpenFaTime exactly. With
-                                // the 300 ms loop, each second is sampled about three times.
+                                // opens on the first poll where this has reached OpenFaTime.
                                 // Example: OpenFaTime 10 means the valve opens on a poll taken
-                                // between 10.0 s and 10.99 s.
+                                // at 10.0 s or later.
                                 int timeout = (int)(System.DateTime.Now - this.OldTime).TotalSeconds;
-                                // If CheckMatterHeight finds no matching row here, this branch is
-                                // not reached again. A later poll gives a larger timeout, and the
-                                // only way to restart the count is for IsStop to go false and true
-                                // again.
-                                if (timeout.Equals(OpenFaTime))//时间已到
+                                // If CheckMatterHeight finds no matching row here, later polls
+                                // check again until one matches.
+                                if (timeout >= OpenFaTime)//时间已到
                                 {
                                     if (CheckMatterHeight())
                                     {
@@ -1892,7 +1887,6 @@ namespace AutoControl
                                 try
                                 {
 
-                                    this.JDQvalue = "x1:False,x2:False,x3:False,x4:False";
                                     this._Chk.Write("1");
                                 }
                                 catch (Exception e)
@@ -1903,7 +1897,7 @@ namespace AutoControl
                                 Thread.Sleep(500);
 
 
-                                if (this.JDQvalue.Length > 0)
+                                if (!string.IsNullOrEmpty(this.JDQvalue))
                                 {
                                     #region 1#光幕
                                     bool laser1 = false;

@@ -104,7 +104,9 @@ namespace AutoControl
 
             cslan = lan;
             // The thread is only created here. Start launches it after the point list is loaded.
+            // It runs in the background, so it does not keep the process alive after exit.
             ReadPlc = new Thread(ReadAddress);
+            ReadPlc.IsBackground = true;
             // Setting a value through PlcRevValue updates PlcGetValue and raises OnValueChanged
             // when the value differs.
             PlcRevValue = new DictionaryWapper<string, string>(PlcGetValue);
@@ -167,6 +169,11 @@ namespace AutoControl
                     case "200":
                         plctype = CpuType.S7200;
                         break;
+                }
+                // A reconnect closes the connection it replaces.
+                if (SimPlc != null)
+                {
+                    SimPlc.Close();
                 }
                 // Rack and Slot must be numeric text. Otherwise Convert throws before any
                 // connection is tried, and the outer catch leaves the state flags unchanged.
@@ -486,11 +493,12 @@ namespace AutoControl
                 {
                     if (!isConnect)
                     {
+                        // StartPlc sets the state flags from the connection attempt.
                         this.StartPlc();//重启这个plc
-                        cslan.OkInfo = "PLC上线";
-                        IsOnLine = true;
-                        ServiceState = true;
-                        this.isConnect = true;
+                        if (this.isConnect)
+                        {
+                            cslan.OkInfo = "PLC上线";
+                        }
                     }
                 }
                 else

@@ -24,10 +24,10 @@ namespace AutoControl
                 {
                 // The key must already exist, since reading an absent key throws
                 // KeyNotFoundException. An equal value is neither stored nor reported.
-                if (!_dict[Key].Equals(value))
+                if (!Equals(_dict[Key], value))
                     {
                     _dict[Key] = value;
-                    OnValueChanged(this, new ValueChangedEventArgs<TKey>(Key));
+                    OnValueChanged?.Invoke(this, new ValueChangedEventArgs<TKey>(Key));
                     }
                 }
             }

@@ -40,6 +40,7 @@ namespace AutoControl
             this.Name = "SuppOption";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "补料设置";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.SuppOption_FormClosed);
             this.Load += new System.EventHandler(this.SuppOption_Load);
             this.SizeChanged += new System.EventHandler(this.SuppOption_SizeChanged);
             this.ResumeLayout(false);

@@ -157,7 +157,7 @@ namespace AutoControl
                 if (dtBtnInfo.Rows.Count > 0)
                 {
                     // Layout is read from the first row only. A non-numeric value throws and is
-                    // caught, leaving the panel empty.
+                    // logged, leaving the panel empty.
                     int btn_rownumber = int.Parse(dtBtnInfo.Rows[0]["btnRowNumber"].ToString());
                     int btn_number = int.Parse(dtBtnInfo.Rows[0]["btnNumber"].ToString());
                     //第一个参数为panel名称，第二个参数为按钮个数，第三个参数为一行放几个按钮，第四个参数为数据库中按钮表数据。
@@ -169,6 +169,7 @@ namespace AutoControl
             }
             catch (Exception ex)
             {
+                Log.WriteLog("载入补料按钮异常" + ex.ToString());
             }
         }
 
@@ -295,7 +296,6 @@ namespace AutoControl
             }
             catch (Exception ex)
             {
-                // Only press failures are logged; release failures are swallowed.
                 Log.WriteLog("写入料尖数据异常" + ex.ToString());
             }
         }
@@ -335,6 +335,7 @@ namespace AutoControl
             }
             catch (Exception ex)
             {
+                Log.WriteLog("写入料尖数据异常" + ex.ToString());
             }
         }
         #endregion
@@ -349,6 +350,12 @@ namespace AutoControl
             // Must follow LoadBtnInfo: it paints current values onto the buttons, which have to
             // exist already.
             LoadPlcStatus();
+        }
+
+        private void SuppOption_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            // The lane outlives this window, so its handler is removed when the window closes.
+            cslane.PlcValueChanged -= new LaneEvent(ProcessPlcValueChanged);
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -54,6 +55,28 @@ namespace AutoControl.Tests
             {
                 ClearPlc();
             }
+        }
+
+        [Fact]
+        public void PlcValuesAreStoredWithNoListenerAndOverAnEmptyValue()
+        {
+            ConcurrentDictionary<string, string> values = new ConcurrentDictionary<string, string>();
+            values["Over"] = "DB1.DBX0.0";
+            values["Start"] = null;
+            DictionaryWapper<string, string> wrapper = new DictionaryWapper<string, string>(values);
+            wrapper["Over"] = "1";
+            Assert.Equal("1", values["Over"]);
+            wrapper["Start"] = "0";
+            Assert.Equal("0", values["Start"]);
+        }
+
+        [Fact]
+        public void APlcThatIsReachableButCannotBeOpenedStaysOffline()
+        {
+            CsPlc unopened = new CsPlc(app.Lane, "1200", "rack", "1") { Ip = "127.0.0.1" };
+            typeof(CsPlc).GetMethod("ping_pingEvent", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(unopened, new object[] { "127.0.0.1", true });
+            Assert.False(unopened.isConnect);
+            Assert.False(unopened.IsOnLine);
         }
 
         [Fact]
@@ -227,6 +250,8 @@ namespace AutoControl.Tests
                 ClearPlc();
                 app.Ui(() => supp.Close());
             }
+            // The closed window no longer listens to the lane.
+            Assert.True(Wait.Until(() => !Private.Field<Delegate>(app.Lane, "PlcValueChanged").GetInvocationList().Any(d => d.Target == supp), 3000));
         }
     }
 }

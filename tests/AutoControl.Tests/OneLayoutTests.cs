@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using S7.Net;
 using ToolContrlibary;
@@ -77,6 +78,56 @@ namespace AutoControl.Tests
                 finally
                 {
                     app.Handler("ChangeSdDown", null, EventArgs.Empty);
+                    scale.Weigh(0);
+                    grating.Send(0x0F, 0x03, 0x04, 0, 0, 0, 0);
+                    laser.Send(0xAA, 0, 0, 0x20, 0, 1, 0, 0, 0, 0);
+                    Assert.True(Wait.Until(() => !app.Lane.CheckDBCheck, 4000));
+                    foreach (string bit in new[] { "0.0", "0.1", "0.2", "0.3", "0.5", "0.6" }) plc.Write("DB1.DBX" + bit, false);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Automatic mode with QR qr1002 (order 1002, preload 25): the tare waits while the relay board reports
+        /// curtain x1 blocked, and the valve opens once the height check passes after the countdown is over.
+        /// </summary>
+        [Fact]
+        public void AutoModeTaresOnlyWithClearCurtainsAndOpensTheValveWhenTheHeightMatchesLate()
+        {
+            Plc plc = new Plc(CpuType.S71200, "127.0.0.1", 0, 1);
+            byte[] clear = { 0x48, 0x3A, 0x01, 0x41, 0, 0, 0, 0, 0x45, 0x44 };
+            using (DevicePlayer scale = new DevicePlayer(9106, 9206))
+            using (DevicePlayer scanner = new DevicePlayer(9103, 9203))
+            using (DevicePlayer relay = new DevicePlayer(9105, 9205))
+            using (DevicePlayer grating = new DevicePlayer(9115, 9215))
+            using (DevicePlayer laser = new DevicePlayer(9119, 9219))
+            {
+                int mark = Output.Mark;
+                try
+                {
+                    app.Handler("ChangeAutoDown", null, EventArgs.Empty);
+                    relay.Send(0x48, 0x3A, 0x01, 0x41, 1, 0, 0, 0, 0x45, 0x44);
+                    Assert.True(Wait.Until(() => app.Lane.JDQvalue == "x1:True,x2:False,x3:False,x4:False,", 3000));
+                    // 26 beams: 25 * 0.04 = 1.0 m, parked (6.0 - 4.0 + 0.2 >= 0.5 + 1.0), but no Matter row is for 1.0 m.
+                    grating.Send(0x0F, 0x03, 0x04, 0xFF, 0xFF, 0xFF, 0x03);
+                    laser.Send(0xAA, 0, 0, 0x20, 0, 1, 0, 0, 0x0F, 0xA0);
+                    scale.Weigh(10000);
+                    scanner.Send("qr1002");
+                    Assert.True(Output.WaitFor(mark, "LED 127.0.0.1: 完全上地磅", 10000));
+                    Assert.DoesNotContain(Output.Since(mark), l => l.Contains("POST /tare"));
+                    relay.Send(clear);
+                    Assert.True(Output.WaitFor(mark, "POST /tare stone_id=11&type=1&weight=10&id=C002", 5000));
+
+                    Assert.True(Output.WaitFor(mark, "倒计时:1", 10000));
+                    Thread.Sleep(2500);
+                    Assert.False((bool)plc.Read("DB1.DBX0.3"));
+                    grating.Send(0x0F, 0x03, 0x04, 0xFF, 0xFF, 0xFF, 0x7F);
+                    Assert.True(Wait.Until(() => (bool)plc.Read("DB1.DBX0.3"), 3000));
+                }
+                finally
+                {
+                    app.Handler("ChangeSdDown", null, EventArgs.Empty);
+                    relay.Send(clear);
                     scale.Weigh(0);
                     grating.Send(0x0F, 0x03, 0x04, 0, 0, 0, 0);
                     laser.Send(0xAA, 0, 0, 0x20, 0, 1, 0, 0, 0, 0);
