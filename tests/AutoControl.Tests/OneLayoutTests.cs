@@ -44,6 +44,17 @@ namespace AutoControl.Tests
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Modal);
         }
 
+        /// <summary>Back to manual mode with the truck gone: scale at 0, no beams blocked, no distance, PLC bits cleared.</summary>
+        void EndAutoMode(Plc plc, DevicePlayer scale, DevicePlayer grating, DevicePlayer laser)
+        {
+            app.Handler("ChangeSdDown", null, EventArgs.Empty);
+            scale.Weigh(0);
+            grating.Send(0x0F, 0x03, 0x04, 0, 0, 0, 0);
+            laser.Send(0xAA, 0, 0, 0x20, 0, 1, 0, 0, 0, 0);
+            Assert.True(Wait.Until(() => !app.Lane.CheckDBCheck, 4000));
+            foreach (string bit in new[] { "0.0", "0.1", "0.2", "0.3", "0.5", "0.6" }) plc.Write("DB1.DBX" + bit, false);
+        }
+
         /// <summary>Issue 6 job 5: card 1a2b3c4d (order 1001, preload 30) loaded in automatic mode.</summary>
         [Fact]
         public void AutoModeLoadsTheCheckedOrderFromTareToNetWeight()
@@ -80,12 +91,7 @@ namespace AutoControl.Tests
                 }
                 finally
                 {
-                    app.Handler("ChangeSdDown", null, EventArgs.Empty);
-                    scale.Weigh(0);
-                    grating.Send(0x0F, 0x03, 0x04, 0, 0, 0, 0);
-                    laser.Send(0xAA, 0, 0, 0x20, 0, 1, 0, 0, 0, 0);
-                    Assert.True(Wait.Until(() => !app.Lane.CheckDBCheck, 4000));
-                    foreach (string bit in new[] { "0.0", "0.1", "0.2", "0.3", "0.5", "0.6" }) plc.Write("DB1.DBX" + bit, false);
+                    EndAutoMode(plc, scale, grating, laser);
                 }
             }
         }
@@ -171,13 +177,8 @@ namespace AutoControl.Tests
                 }
                 finally
                 {
-                    app.Handler("ChangeSdDown", null, EventArgs.Empty);
                     relay.Send(clear);
-                    scale.Weigh(0);
-                    grating.Send(0x0F, 0x03, 0x04, 0, 0, 0, 0);
-                    laser.Send(0xAA, 0, 0, 0x20, 0, 1, 0, 0, 0, 0);
-                    Assert.True(Wait.Until(() => !app.Lane.CheckDBCheck, 4000));
-                    foreach (string bit in new[] { "0.0", "0.1", "0.2", "0.3", "0.5", "0.6" }) plc.Write("DB1.DBX" + bit, false);
+                    EndAutoMode(plc, scale, grating, laser);
                 }
             }
         }
