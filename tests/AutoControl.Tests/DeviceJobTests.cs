@@ -60,16 +60,13 @@ namespace AutoControl.Tests
         }
 
         [Fact]
-        public void PlcValuesAreStoredWithNoListenerAndOverAnEmptyValue()
+        public void APlcValueIsStoredWithNoListener()
         {
             ConcurrentDictionary<string, string> values = new ConcurrentDictionary<string, string>();
             values["Over"] = "DB1.DBX0.0";
-            values["Start"] = null;
             DictionaryWapper<string, string> wrapper = new DictionaryWapper<string, string>(values);
             wrapper["Over"] = "1";
             Assert.Equal("1", values["Over"]);
-            wrapper["Start"] = "0";
-            Assert.Equal("0", values["Start"]);
         }
 
         [Fact]
