@@ -1589,11 +1589,11 @@ namespace AutoControl
                                         // state. Example: in "x1:False,x2:True,..." the key "x2"
                                         // is at 9, so reading starts at 12 and the 5 characters
                                         // are "True,".
-                                        int suburlintSiteEnd1 = JDQvalue.IndexOf(Laser1Screen) + 3;
+                                        int stateStart = JDQvalue.IndexOf(Laser1Screen) + 3;
                                         // Five characters hold "False" or "True," in full. Only
                                         // "True" counts as blocked, so a reply cut short reads as
                                         // not blocked.
-                                        string substr = this.JDQvalue.Substring(suburlintSiteEnd1, 5).ToString();
+                                        string substr = this.JDQvalue.Substring(stateStart, 5).ToString();
                                         if (substr.Contains("True"))
                                         {
                                             laser1 = true;
@@ -1608,8 +1608,8 @@ namespace AutoControl
                                     #region 2#光幕
                                     if (Laser2Screen != "")
                                     {
-                                        int suburlintSiteEnd1 = JDQvalue.IndexOf(Laser2Screen) + 3;
-                                        string substr = JDQvalue.Substring(suburlintSiteEnd1, 5).ToString();
+                                        int stateStart = JDQvalue.IndexOf(Laser2Screen) + 3;
+                                        string substr = JDQvalue.Substring(stateStart, 5).ToString();
                                         if (substr.Contains("True"))
                                         {
                                             laser2 = true;
@@ -1623,8 +1623,8 @@ namespace AutoControl
                                     #region 3#光幕
                                     if (Laser3Screen != "")
                                     {
-                                        int suburlintSiteEnd1 = JDQvalue.IndexOf(Laser3Screen) + 3;
-                                        string substr = JDQvalue.Substring(suburlintSiteEnd1, 5).ToString();
+                                        int stateStart = JDQvalue.IndexOf(Laser3Screen) + 3;
+                                        string substr = JDQvalue.Substring(stateStart, 5).ToString();
                                         if (substr.Contains("True"))
                                         {
                                             laser3 = true;
@@ -1640,8 +1640,8 @@ namespace AutoControl
 
                                     if (Laser4Screen != "")
                                     {
-                                        int suburlintSiteEnd1 = JDQvalue.IndexOf(Laser4Screen) + 3;
-                                        string substr = JDQvalue.Substring(suburlintSiteEnd1, 5).ToString();
+                                        int stateStart = JDQvalue.IndexOf(Laser4Screen) + 3;
+                                        string substr = JDQvalue.Substring(stateStart, 5).ToString();
                                         if (substr.Contains("True"))
                                         {
                                             laser4 = true;
@@ -1906,8 +1906,8 @@ namespace AutoControl
                                     bool laser4 = false;
                                     if (Laser1Screen != "")
                                     {
-                                        int suburlintSiteEnd1 = JDQvalue.IndexOf(Laser1Screen) + 3;
-                                        string substr = this.JDQvalue.Substring(suburlintSiteEnd1, 5).ToString();
+                                        int stateStart = JDQvalue.IndexOf(Laser1Screen) + 3;
+                                        string substr = this.JDQvalue.Substring(stateStart, 5).ToString();
                                         if (substr.Contains("True"))
                                         {
                                             laser1 = true;
@@ -1922,8 +1922,8 @@ namespace AutoControl
                                     #region 2#光幕
                                     if (Laser2Screen != "")
                                     {
-                                        int suburlintSiteEnd1 = JDQvalue.IndexOf(Laser2Screen) + 3;
-                                        string substr = JDQvalue.Substring(suburlintSiteEnd1, 5).ToString();
+                                        int stateStart = JDQvalue.IndexOf(Laser2Screen) + 3;
+                                        string substr = JDQvalue.Substring(stateStart, 5).ToString();
                                         if (substr.Contains("True"))
                                         {
                                             laser2 = true;
@@ -1937,8 +1937,8 @@ namespace AutoControl
                                     #region 3#光幕
                                     if (Laser3Screen != "")
                                     {
-                                        int suburlintSiteEnd1 = JDQvalue.IndexOf(Laser3Screen) + 3;
-                                        string substr = JDQvalue.Substring(suburlintSiteEnd1, 5).ToString();
+                                        int stateStart = JDQvalue.IndexOf(Laser3Screen) + 3;
+                                        string substr = JDQvalue.Substring(stateStart, 5).ToString();
                                         if (substr.Contains("True"))
                                         {
                                             laser3 = true;
@@ -1954,8 +1954,8 @@ namespace AutoControl
 
                                     if (Laser4Screen != "")
                                     {
-                                        int suburlintSiteEnd1 = JDQvalue.IndexOf(Laser4Screen) + 3;
-                                        string substr = JDQvalue.Substring(suburlintSiteEnd1, 5).ToString();
+                                        int stateStart = JDQvalue.IndexOf(Laser4Screen) + 3;
+                                        string substr = JDQvalue.Substring(stateStart, 5).ToString();
                                         if (substr.Contains("True"))
                                         {
                                             laser4 = true;
@@ -2080,7 +2080,7 @@ namespace AutoControl
         /// <returns></returns>
         public bool CheckMatterHeight()
         {
-            bool bl = false;
+            bool matched = false;
             // dt is the material-tip table that LoadsysConfig reads.
             if (this.dt.Rows.Count > 0)
             {
@@ -2102,17 +2102,17 @@ namespace AutoControl
                             this.OkInfo = "写入料尖比成功:" + height.ToString();
                             this.ErroInfo = "写入料尖比成功:" + height.ToString();
                             Log.WriteLog("写入料尖比成功:" + height.ToString());
-                            bl = true;
+                            matched = true;
                         }
                     }
                 }
             }
             else
             {
-                bl = false;
+                matched = false;
             }
 
-            return bl;
+            return matched;
         }
         private void CheckWeighthread()
         {

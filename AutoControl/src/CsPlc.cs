@@ -124,11 +124,11 @@ namespace AutoControl
         public void GetOptionData()
         {
             // Only points with a non-empty address are read or written.
-            string strsqlstr2 = "select * from  plcpoint  where isRead = 1  and Pointaddress <>''";
-            dsRead =  DBHelper.ExecuteDataTable(strsqlstr2, null);
+            string readSql = "select * from  plcpoint  where isRead = 1  and Pointaddress <>''";
+            dsRead =  DBHelper.ExecuteDataTable(readSql, null);
 
-            string strsqlstr1 = "select * from  plcpoint  where  isWrite=1  and Pointaddress <>''";
-            DsWrte = DBHelper.ExecuteDataTable(strsqlstr1, null);
+            string writeSql = "select * from  plcpoint  where  isWrite=1  and Pointaddress <>''";
+            DsWrte = DBHelper.ExecuteDataTable(writeSql, null);
             if (dsRead.Rows.Count > 0)
             {
                 for (int n = 0; n < dsRead.Rows.Count; n++)
@@ -269,8 +269,8 @@ namespace AutoControl
                                     case "1"://布尔量  过地线 SQ1 SQ2  
 
                                         string strname1 = dsRead.Rows[i]["PointName"].ToString().Trim();
-                                        string strpointname = dsRead.Rows[i]["Pointaddress"].ToString();
-                                        object pointvalue =  SimPlc.Read(strpointname);
+                                        string address1 = dsRead.Rows[i]["Pointaddress"].ToString();
+                                        object pointvalue =  SimPlc.Read(address1);
                                         // Each point read is followed by a 50 ms pause. A pass
                                         // over 20 points therefore takes at least 1 s, plus 10 ms
                                         // between passes.
@@ -289,23 +289,23 @@ namespace AutoControl
                                         break;
                                     case "2":
                                         string strname2 = dsRead.Rows[i]["PointName"].ToString().Trim();
-                                        string strpointname2 = dsRead.Rows[i]["Pointaddress"].ToString();
+                                        string address2 = dsRead.Rows[i]["Pointaddress"].ToString();
                                         // The double word is reinterpreted as an IEEE float and
                                         // shown with two decimals, so 1.5 becomes "1.50".
-                                        readvalue = S7.Net.Conversion.ConvertToFloat((uint)SimPlc.Read(strpointname2)).ToString("F2");
+                                        readvalue = S7.Net.Conversion.ConvertToFloat((uint)SimPlc.Read(address2)).ToString("F2");
                                         Thread.Sleep(50);
                                         this.PlcRevValue[strname2] = readvalue;
                                         break;
                                     case "3":
                                         string strname3 = dsRead.Rows[i]["PointName"].ToString().Trim();
-                                        string strpointname3 = dsRead.Rows[i]["Pointaddress"].ToString();
+                                        string address3 = dsRead.Rows[i]["Pointaddress"].ToString();
 
                                         // A 16-bit word is also shown with two decimals, so 12
                                         // becomes "12.00".
-                                        ushort tem =  (ushort)SimPlc.Read(strpointname3);
+                                        ushort word =  (ushort)SimPlc.Read(address3);
 
                                         Thread.Sleep(50);
-                                        this.PlcRevValue[strname3] = tem.ToString("F2");
+                                        this.PlcRevValue[strname3] = word.ToString("F2");
 
                                         break;
                                     // Points with other type codes are skipped.
@@ -337,8 +337,8 @@ namespace AutoControl
         /// </summary>
         /// <param name="addressName">地址点位的名称</param>
         /// <param name="spec">写地址所在的数据块的编号</param>
-        /// <param name="bol">true或者false</param>
-        public void Write(string addressName, int spec, string bol)
+        /// <param name="value">true或者false</param>
+        public void Write(string addressName, int spec, string value)
         {
             try
             {
@@ -349,7 +349,7 @@ namespace AutoControl
                 {
                     case 1:
                         // Only "0" and "1" are written as switch values; other texts are ignored.
-                        switch (bol)
+                        switch (value)
                         {
                             case "0":
                                 if (address != "")//写plc地址
@@ -373,8 +373,8 @@ namespace AutoControl
                         {
                             // float.Parse follows the current culture. Text that does not parse is
                             // reported on the console and nothing is written.
-                            float tem = float.Parse(bol);
-                            SimPlc.Write(address, tem);        
+                            float number = float.Parse(value);
+                            SimPlc.Write(address, number);        
                         }
                         break;
                     default:
@@ -392,14 +392,13 @@ namespace AutoControl
         /// <summary>
         /// 读取Plc的值
         /// </summary>
-        /// <param name="addressName"></param>
+        /// <param name="address"></param>
         /// <param name="spec"></param>
         /// <returns></returns>
-        public string  Read(string addressName, int spec)
+        public string  Read(string address, int spec)
         {
            // Unlike Write, this takes the controller address itself, not a point name.
-           string  address = addressName;
-            string isbol = string.Empty;
+            string result = string.Empty;
           
             try
             {
@@ -409,11 +408,11 @@ namespace AutoControl
                     // float text. Any other type or an empty address gives an empty string.
                     if (spec.Equals(1))
                     {      
-                        isbol = SimPlc.Read(address).ToString();                    
+                        result = SimPlc.Read(address).ToString();                    
                     }
                     if (spec.Equals(2))
                     {
-                        isbol = S7.Net.Conversion.ConvertToFloat((uint)SimPlc.Read(address)).ToString();
+                        result = S7.Net.Conversion.ConvertToFloat((uint)SimPlc.Read(address)).ToString();
                     }
                 }
 
@@ -423,7 +422,7 @@ namespace AutoControl
                 return "";
 
             }
-            return isbol;
+            return result;
         }
 
         /// <summary>
@@ -431,8 +430,8 @@ namespace AutoControl
         /// </summary>
         /// <param name="address">点位名称</param>
         /// <param name="spec">点位类型</param>
-        /// <param name="bol">0/1  值</param>
-        public void BtnWriteNum( string address, int spec, string bol)
+        /// <param name="value">0/1  值</param>
+        public void BtnWriteNum( string address, int spec, string value)
         {
             try
             {
@@ -442,7 +441,7 @@ namespace AutoControl
                 switch (spec)
                 {
                     case 1:
-                        switch (bol)
+                        switch (value)
                         {
                             case "0":
                                 if (address != "")//写plc地址
@@ -463,8 +462,8 @@ namespace AutoControl
                     case 2:
                         if (address != "")//写plc地址
                         {
-                            float tem = float.Parse(bol);
-                            SimPlc.Write(address, tem);
+                            float number = float.Parse(value);
+                            SimPlc.Write(address, number);
                         }
                         break;
                     default:
@@ -482,14 +481,14 @@ namespace AutoControl
         /// PING IP状态
         /// </summary>
         /// <param name="ip"></param>
-        /// <param name="flag"></param>
-        private void ping_pingEvent(string ip, bool flag)
+        /// <param name="reachable"></param>
+        private void ping_pingEvent(string ip, bool reachable)
         {
             try
             {
                 // Only a reachable, disconnected controller is reopened. A reachable, connected
                 // one is left alone.
-                if (flag)
+                if (reachable)
                 {
                     if (!isConnect)
                     {

@@ -35,9 +35,9 @@ namespace AutoControl
             ping.pingEvent += new PingIp.PingHandle(ping_pingEvent);
         }
 
-        private void ping_pingEvent(string ip, bool flag)
+        private void ping_pingEvent(string ip, bool reachable)
         {
-            if (flag)
+            if (reachable)
             {
                 // Only flips the flags here, with no lane message, unlike the other devices.
                 if (!IsOnLine && !ServiceState)

@@ -9,7 +9,7 @@ namespace AutoControl
         /// <summary>
         /// Method name stored as text for callers to look up by name.
         /// </summary>
-        public static string Movement = "AutoMovement";
+        public static string Movement = StoWageType.AutoMovement;
 
     }
  }

@@ -8,7 +8,7 @@ namespace AutoControl
     /// </summary>
     public class PingIp
     {
-        public delegate void PingHandle(string ip, bool flag);
+        public delegate void PingHandle(string ip, bool reachable);
         public event PingHandle pingEvent;
         private string ip;
 
@@ -27,16 +27,16 @@ namespace AutoControl
                 while (true)
                 {
                     Thread.Sleep(2000);
-                    bool flag;
+                    bool reachable;
                     try
                     {
-                        flag = ping.Send(ip, 1000).Status == IPStatus.Success;
+                        reachable = ping.Send(ip, 1000).Status == IPStatus.Success;
                     }
                     catch (System.Exception)
                     {
-                        flag = false;
+                        reachable = false;
                     }
-                    pingEvent?.Invoke(ip, flag);
+                    pingEvent?.Invoke(ip, reachable);
                 }
             }
         }
