@@ -90,9 +90,9 @@ namespace AutoControl
             ping = new PingIp(Ip);
             ping.pingEvent += new PingIp.PingHandle(ping_pingEvent);
         }
-        void ping_pingEvent(string ip, bool flag)
+        void ping_pingEvent(string ip, bool reachable)
         {
-            if (flag)
+            if (reachable)
             {
                 // Ping recovery only sets the flags again, and only while the UDP client is
                 // registered; the client is not restarted.

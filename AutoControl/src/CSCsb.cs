@@ -69,18 +69,17 @@ namespace AutoControl
                 byte[] length = new byte[] { buffer[2], 0, 0, 0 };
                 //截取有效段
                 int len = BitConverter.ToInt32(length, 0);
-                byte[] invalidData = buffer.Skip(3).Take(len).ToArray();
+                byte[] validData = buffer.Skip(3).Take(len).ToArray();
                 //将初始数据转换为二进制
-                int xx = 0; string ss = string.Empty; string binStr = string.Empty;
-                for (var i = 0; i < invalidData.Length; i++)
+                int binaryAsDecimal = 0; string paddedBits = string.Empty; string binStr = string.Empty;
+                for (var i = 0; i < validData.Length; i++)
                 {
-                    byte[] data = { invalidData[i] };
                     // The binary text is read back as a decimal int so that d8 pads it to eight
                     // digits, for example 5 gives "101" and then "00000101"; reversing puts bit 0
                     // first.
-                    xx = int.Parse(Convert.ToString(data[0], 2));
-                    ss = string.Format("{0:d8}", xx);
-                    char[] s = ss.ToCharArray();
+                    binaryAsDecimal = int.Parse(Convert.ToString(validData[i], 2));
+                    paddedBits = string.Format("{0:d8}", binaryAsDecimal);
+                    char[] s = paddedBits.ToCharArray();
                     Array.Reverse(s);
                     for (int j = 0; j < s.Length; j++)
                     {
@@ -138,9 +137,9 @@ namespace AutoControl
             ping = new PingIp(Ip);
             ping.pingEvent += new PingIp.PingHandle(ping_pingEvent);
         }
-        void ping_pingEvent(string ip, bool flag)
+        void ping_pingEvent(string ip, bool reachable)
         {
-            if (flag)
+            if (reachable)
             {
                 if (!IsOnLine && !ServiceState)
                 {

@@ -44,7 +44,7 @@ namespace AutoControl
         {
             try
             {
-                bool[] mrydata = new bool[4];
+                bool[] relayStates = new bool[4];
                 if (args.Data[3] == 'A')
                 {
                     for (int i = 0; i < args.Data.Length; i++)
@@ -53,17 +53,16 @@ namespace AutoControl
                         {
                             if (args.Data[i].ToString() == "1")
                             {
-                                mrydata[i - 4] = true;
+                                relayStates[i - 4] = true;
                             }
                             else
                             {
-                                mrydata[i - 4] = false;
+                                relayStates[i - 4] = false;
                             }
                         }
                     }
 
-                    string m = "x1:" + mrydata[0].ToString() + ",x2:" + mrydata[1].ToString() + ",x3:" + mrydata[2].ToString() + ",x4:" + mrydata[3].ToString() + ",";
-                    cslan.JDQvalue = m;
+                    cslan.JDQvalue = "x1:" + relayStates[0].ToString() + ",x2:" + relayStates[1].ToString() + ",x3:" + relayStates[2].ToString() + ",x4:" + relayStates[3].ToString() + ",";
                 }
 
 
@@ -102,7 +101,7 @@ namespace AutoControl
                 string y = id.Substring(1, 1);
                 byte j = byte.Parse(y);
 
-                byte[] myendmssageonels = new byte[] { 0x48, 0x3a, 0x01, 0x52, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0xd5, 0x45, 0x44 };
+                byte[] queryFrame = new byte[] { 0x48, 0x3a, 0x01, 0x52, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0xd5, 0x45, 0x44 };
 
                 msgDakai = new byte[] { 0x48, 0x3a, 0x01, 0x70, j, 0x01, 0x00, 0x00, 0x45, 0x44 };
                 msgGuanbi = new byte[] { 0x48, 0x3a, 0x01, 0x70, j, 0x00, 0x00, 0x00, 0x45, 0x44 };
@@ -140,9 +139,9 @@ namespace AutoControl
                 if (id == "x1")
                 {
                     
-                        managerServer.SendTo(Msg.None, myendmssageonels, Ip, Port);                    
+                        managerServer.SendTo(Msg.None, queryFrame, Ip, Port);                    
                         Thread.Sleep(200);
-                        managerServer.SendTo(Msg.None, myendmssageonels, Ip, Port);
+                        managerServer.SendTo(Msg.None, queryFrame, Ip, Port);
                     
                 }
 
@@ -161,9 +160,9 @@ namespace AutoControl
             ping.pingEvent += new PingIp.PingHandle(ping_pingEvent);
         }
 
-        private void ping_pingEvent(string ip, bool flag)
+        private void ping_pingEvent(string ip, bool reachable)
         {
-            if (flag)
+            if (reachable)
             {
                 if (!IsOnLine && !ServiceState)
                 {

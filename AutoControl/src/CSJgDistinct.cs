@@ -65,8 +65,8 @@ namespace AutoControl
                 // Bytes 6 to 9 are big-endian millimetres, reversed for the little-endian
                 // BitConverter; for example 00 00 04 D2 gives 1234, i.e. 1.234.
                 byte[] byte4 = data.Skip(6).Take(4).ToArray().Reverse().ToArray();
-                int security = BitConverter.ToInt32(byte4, 0);
-                float dis = security / 1000f;
+                int millimetres = BitConverter.ToInt32(byte4, 0);
+                float dis = millimetres / 1000f;
                 if (devType.Equals(DeviceType.BJGOne))
                 {
                     cslan.BackOneDis = dis;
@@ -114,9 +114,9 @@ namespace AutoControl
             ping.pingEvent += new PingIp.PingHandle(ping_pingEvent);
         }
 
-        private void ping_pingEvent(string ip, bool flag)
+        private void ping_pingEvent(string ip, bool reachable)
         {
-            if (flag)
+            if (reachable)
             {
                 if (!IsOnLine && !ServiceState)
                 {

@@ -140,9 +140,9 @@ namespace AutoControl
             ping.pingEvent += new PingIp.PingHandle(ping_pingEvent);
         }
 
-        private void ping_pingEvent(string ip, bool flag)
+        private void ping_pingEvent(string ip, bool reachable)
         {
-            if (flag)
+            if (reachable)
             {
                 if (!IsOnLine && !ServiceState)
                 {

@@ -119,9 +119,9 @@ namespace AutoControl
             ping.pingEvent += ping_pingEvent;
         }
 
-        void ping_pingEvent(string ip, bool flag)
+        void ping_pingEvent(string ip, bool reachable)
         {
-            if (flag)
+            if (reachable)
             {
                 // Recovery is applied only when both flags are false, which is the state a failed
                 // ping leaves.

@@ -62,9 +62,9 @@ namespace AutoControl
             ping.pingEvent += new PingIp.PingHandle(ping_pingEvent);
         }
 
-        private void ping_pingEvent(string ip, bool flag)
+        private void ping_pingEvent(string ip, bool reachable)
         {
-            if (flag)
+            if (reachable)
             {
                 if (!IsOnLine && !ServiceState)
                 {
@@ -99,10 +99,10 @@ namespace AutoControl
                         // Byte 1 is the sign and bytes 2-7 are six digits, read as thousandths.
                         // Example: "+012340" becomes 12340 / 1000 = 12.34. Unparsable text throws,
                         // and the exception is swallowed.
-                        string one = System.Text.Encoding.ASCII.GetString(b, 0, 1);
-                        string two = System.Text.Encoding.ASCII.GetString(b, 1, 6);
-                        string a = (float.Parse(one + two) / 1000).ToString();
-                        string str = a == "" ? "0.00" : a;
+                        string sign = System.Text.Encoding.ASCII.GetString(b, 0, 1);
+                        string digits = System.Text.Encoding.ASCII.GetString(b, 1, 6);
+                        string weightText = (float.Parse(sign + digits) / 1000).ToString();
+                        string str = weightText == "" ? "0.00" : weightText;
                         //地磅信息
                         cslan.Weight= float.Parse(str);
                     }
@@ -119,7 +119,7 @@ namespace AutoControl
         /// <returns></returns>
         public bool DBstatus(string weight,string Wd_Weight,string Wd_Number,StringBuilder checkWeightStatus)
         {
-            bool flag = false;
+            bool isStable = false;
             try
             {
                 if (float.Parse(weight) > float.Parse(Wd_Weight))
@@ -133,11 +133,11 @@ namespace AutoControl
                         checkWeightStatus.Clear();
                         if (float.Parse(arryCopy[arryCopy.Length - 1]) - float.Parse(arryCopy[0]) > float.Parse(Wd_Weight))
                         {
-                            flag = false;
+                            isStable = false;
                         }
                         else
                         {
-                            flag = true;
+                            isStable = true;
                         }
                     }
                 }
@@ -147,9 +147,9 @@ namespace AutoControl
             }
             catch (Exception)
             {
-                flag = false;
+                isStable = false;
             }
-            return flag;
+            return isStable;
         }
     }
 }

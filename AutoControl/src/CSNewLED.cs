@@ -178,17 +178,17 @@ namespace AutoControl
                 newArr[cnt++] = (byte)(0x65);	//MsgType 8 实时下发数据
 
                 newArr[cnt++] = (byte)(0x00);	//CtrlFlag 9
-                newArr[cnt++] = (byte)((byte)(0x00));	//PackNo 10 11
-                newArr[cnt++] = (byte)((byte)((0x00)));									//pack no
-                newArr[cnt++] = (byte)((byte)((0x00)));									//pack all
+                newArr[cnt++] = (byte)(0x00);	//PackNo 10 11
+                newArr[cnt++] = (byte)((0x00));									//pack no
+                newArr[cnt++] = (byte)((0x00));									//pack all
 
 
-                newArr[cnt++] = (byte)((byte)(nCnt));	//  15 16 17 18
+                newArr[cnt++] = (byte)(nCnt);	//  15 16 17 18
                 newArr[cnt++] = (byte)(nCnt >> 8);
                 newArr[cnt++] = (byte)(nCnt >> 16);
                 newArr[cnt++] = (byte)(nCnt >> 24);
                 newArr[cnt++] = (byte)arrUid;	//19 屏编号
-                newArr[cnt++] = (byte)((byte)(0x00));	//字库类型 ASCII28*48
+                newArr[cnt++] = (byte)(0x00);	//字库类型 ASCII28*48
 
                 // The colour is repeated in both nibbles, so colour 2 becomes 0x22. The next byte
                 // packs the font into the high nibble and the size into the low one, so font 1
@@ -310,8 +310,8 @@ namespace AutoControl
                 //添加节目播放
                 byte[] sixteen = new byte[2] { 0x10, 0x00 };
                 //节目播放
-                byte[] playPart = new byte[] { Convert.ToByte(this.ToBinary(((int)arrFontColor).ToString(), " ")[0]), 
-                    Convert.ToByte(this.ToBinary(((int)arrFontSize).ToString(), " ")[0]) 
+                byte[] playPart = new byte[] { Convert.ToByte(this.ToBinary(arrFontColor.ToString(), " ")[0]), 
+                    Convert.ToByte(this.ToBinary(arrFontSize.ToString(), " ")[0]) 
                 };
                 //显示方式
                 byte[] disply = new byte[] { 0x00 };
@@ -319,7 +319,7 @@ namespace AutoControl
                 byte[] sendMsg = System.Text.Encoding.GetEncoding("GB2312").GetBytes(Sendstr);
                 //发送文字数据长度
                 int sendMsgLen = sendMsg.Length + 10;                                   
-                byte[] sendMsgs = BitConverter.GetBytes((Int32)sendMsgLen);
+                byte[] sendMsgs = BitConverter.GetBytes(sendMsgLen);
                 //节目类型：静态文本
                 byte[] proType = new byte[] { 0xff, 0x00 };
                 //字体类型
@@ -339,13 +339,13 @@ namespace AutoControl
                     AA.Length + sumy.Length + six.Length + two3.Length + one2.Length + two1.Length + one3.Length + maxSend.Length + 
                     eight.Length + sixteen.Length + playPart.Length + disply.Length + sendMsg.Length + sendMsgs.Length + 
                     proType.Length + fontType.Length + synthetical.Length + length.Length + size.Length + 4 + 4 + Asecond.Length + one1.Length;
-                byte[] xmlLens = BitConverter.GetBytes((Int32)xmlLen);//不包换表头为一个包总长度
+                byte[] xmlLens = BitConverter.GetBytes(xmlLen);//不包换表头为一个包总长度
                 //包头长度
                 int one4 = plyID.Length + plyIDs.Length + ptr.Length + one.Length + two.Length + five.Length + playTime.Length + 
                     AA.Length + sumy.Length + six.Length + two3.Length + one2.Length + two1.Length + one3.Length + maxSend.Length + 
                     eight.Length + sixteen.Length + playPart.Length + disply.Length + sendMsg.Length + sendMsgs.Length + proType.Length + fontType.Length +
                     synthetical.Length + length.Length + size.Length + one1.Length;
-                byte[] onefour = BitConverter.GetBytes((int)one4);//包头长度
+                byte[] onefour = BitConverter.GetBytes(one4);//包头长度
 
                 //返回值bytes文件
                 byte[] result = new byte[xmlLen];
@@ -562,9 +562,9 @@ namespace AutoControl
             ping.pingEvent += new PingIp.PingHandle(ping_pingEvent);
         }
 
-        private void ping_pingEvent(string ip, bool flag)
+        private void ping_pingEvent(string ip, bool reachable)
         {
-            if (flag)
+            if (reachable)
             {
                 // Going online is reported only when both flags are false. Any failed ping marks
                 // the screen offline and stops Write until a later ping succeeds.

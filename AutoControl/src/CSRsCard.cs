@@ -58,9 +58,9 @@ namespace AutoControl
             ping = new PingIp(Ip);
             ping.pingEvent += new PingIp.PingHandle(ping_pingEvent);
         }
-        private void ping_pingEvent(string ip, bool flag)
+        private void ping_pingEvent(string ip, bool reachable)
         {
-            if (flag)
+            if (reachable)
             {
                 // Both flags are set only when both are false, so a reachable device does not
                 // re-raise OnStart every time it is pinged.

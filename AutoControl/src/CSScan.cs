@@ -75,13 +75,11 @@ namespace AutoControl
                         string scanText = System.Text.Encoding.ASCII.GetString(args.Data);
                         if (scanText.Contains("\r"))
                         {
-                             string s = Regex.Replace(scanText, @"[\r]", "");
-                               cslan.EvmStr = s;
+                               cslan.EvmStr = Regex.Replace(scanText, @"[\r]", "");
                         }
                         else
                         {
-                            string   s = scanText;
-                            cslan.EvmStr = s;
+                            cslan.EvmStr = scanText;
                         }
                     }
                     else
@@ -123,9 +121,9 @@ namespace AutoControl
             ping = new PingIp(Ip);
             ping.pingEvent += new PingIp.PingHandle(ping_pingEvent);
         }
-        private void ping_pingEvent(string ip, bool flag)
+        private void ping_pingEvent(string ip, bool reachable)
         {
-            if (flag)
+            if (reachable)
             {
                 // "Online" is reported only on a transition from offline. "Offline" is reported
                 // again on every failed ping.

@@ -109,10 +109,10 @@ namespace AutoControl
         /// </summary>
         public void AddEventHandller<T>(string eventName, Action<T> action)
         {
-            if (EventTable.ContainsKey((object)eventName))
-                EventTable[(object)eventName] = (object)action;
+            if (EventTable.ContainsKey(eventName))
+                EventTable[eventName] = action;
             else
-                EventTable.Add((object)eventName, (object)action);
+                EventTable.Add(eventName, action);
         }
         #endregion
 
