@@ -103,7 +103,7 @@ namespace AutoControl
         public override void Stop()
         {
             // Closes the alarm and logs out; the SDK itself stays up for the other cameras.
-            Recev(IportD[Ip]);
+            Release(IportD[Ip]);
         }
         /// <summary>
         /// Runs the command at once on the caller's thread; a non-numeric message makes int.Parse
@@ -126,9 +126,8 @@ namespace AutoControl
                                 {
                                     Directory.CreateDirectory("D:\\CamerI\\" + Ip + "\\" + today);
                                 }
-                                string carpath = "D:\\CamerI\\" + Ip + "\\" + today + "\\" +
+                                string path = "D:\\CamerI\\" + Ip + "\\" + today + "\\" +
                                                  Guid.NewGuid().ToString("N").Substring(0, 8) + ".jpg";
-                                string path = carpath;
                                 int iChannelNum = 1; //通道号
                                 CHCNetSDKDllCopy.NET_DVR_JPEGPARA lpJpegPara = new CHCNetSDKDllCopy.NET_DVR_JPEGPARA();
                                 lpJpegPara.wPicQuality = 0;
@@ -198,11 +197,10 @@ namespace AutoControl
         {
             try
             {
-                // strIP actually holds the user name, not an IP.
-                string strIP = username;
+                string strUser = username;
                 string strPassword = pwd;
                 Result rt = new Result();
-                rt = Login(Ip, Port, strIP, strPassword);
+                rt = Login(Ip, Port, strUser, strPassword);
                 if (rt.Flag)
                 {
                     lock (LaneD) { LaneD[rt.DeviceID] = cslan; }
@@ -258,9 +256,8 @@ namespace AutoControl
                                 {
                                     Directory.CreateDirectory("D:\\CamerI\\" + Ip + "\\" + today);
                                 }
-                                string carpath = "D:\\CamerI\\" + Ip + "\\" + today + "\\" +
+                                string path = "D:\\CamerI\\" + Ip + "\\" + today + "\\" +
                                                  Guid.NewGuid().ToString("N").Substring(0, 8) + ".jpg";
-                                string path = carpath;
                                 int iChannelNum = 1; //通道号
                                 CHCNetSDKDllCopy.NET_DVR_JPEGPARA lpJpegPara = new CHCNetSDKDllCopy.NET_DVR_JPEGPARA();
                                 lpJpegPara.wPicQuality = 0;
@@ -313,9 +310,9 @@ namespace AutoControl
         /// Only a change from offline to online raises the "online" message. Each failed ping
         /// raises the offline message again, not only the first one.
         /// </summary>
-        private void ping_pingEvent(string ip, bool flag)
+        private void ping_pingEvent(string ip, bool reachable)
         {
-            if (flag)
+            if (reachable)
             {
                 if (!IsOnLine && !ServiceState)
                 {
@@ -486,20 +483,18 @@ namespace AutoControl
                             Directory.CreateDirectory("D:\\CamerI\\" + Sip + "\\" + today);
                         }
                         string carpath = "D:\\CamerI\\" + Sip + "\\" + today + "\\" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".jpg";
-                        string Filelog = carpath;
-                        Image imgSave = imglist[0];
-                        imgSave.Save(Filelog);
+                        imglist[0].Save(carpath);
                         // Drops the first character of the plate text and strips NUL padding; if
                         // nothing is left, the car is treated as having no plate.
-                        string num = TempInfo.struPlateInfo.sLicense.Substring(1).Replace("\0", "");
-                        string CarNum = (num.Length) == 0 ? "无牌车" : num;
+                        string license = TempInfo.struPlateInfo.sLicense.Substring(1).Replace("\0", "");
+                        string CarNum = (license.Length) == 0 ? "无牌车" : license;
                         // A car without a plate keeps the previous PlateNumBer, but the image path
                         // is still updated.
                         if(!CarNum.Equals("无牌车"))
                         {
                             lane.PlateNumBer = CarNum.ToString();
                         }
-                        lane.PlateNumberImagePath = Filelog;
+                        lane.PlateNumberImagePath = carpath;
                        
                         Log.WriteLog("识别车牌号:"+ lane.PlateNumBer.ToString());
                         Thread.Sleep(200);
@@ -672,7 +667,7 @@ namespace AutoControl
         /// <summary>
         /// 释放摄像头
         /// </summary>
-        public void Recev(int ids)
+        public void Release(int ids)
         {
             try
             {

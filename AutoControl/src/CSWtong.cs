@@ -147,7 +147,7 @@ namespace AutoControl
                 if (nStatus == 0)
                 {
                     string stringIP = Marshal.PtrToStringAnsi(chCLIENTIP).ToString();
-                    UInt32 value = NativeMethods.CLIENT_LPRC_InitSDK((UInt32)8080, System.IntPtr.Zero, 0, chCLIENTIP, 1);
+                    UInt32 value = NativeMethods.CLIENT_LPRC_InitSDK(8080, System.IntPtr.Zero, 0, chCLIENTIP, 1);
                     if (value != 0)
                     {
 
@@ -182,7 +182,7 @@ namespace AutoControl
             try
             {
                 // The uint is parsed as an int. A dwUser above int.MaxValue throws and is logged.
-                this.data(recResultEx,int.Parse(dwUser.ToString()));
+                this.SavePlateResult(recResultEx,int.Parse(dwUser.ToString()));
             }
             catch (Exception ex )
             {
@@ -191,7 +191,7 @@ namespace AutoControl
             }
         }
 
-        private  void data(CLIENT_LPRC_PLATE_RESULTEX  recResultEx, int  nNo)
+        private  void SavePlateResult(CLIENT_LPRC_PLATE_RESULTEX  recResultEx, int  nNo)
         {
             try
             {
@@ -213,11 +213,11 @@ namespace AutoControl
                         // callback.
                         Marshal.Copy(recResultEx.pFullImage.pBuffer, stcResultImageArray, 0, nSize);
 
-                        string tpfile = DateTime.Now.Year.ToString("D4") + DateTime.Now.Month.ToString("D2") + DateTime.Now.Day.ToString("D2");
+                        string today = DateTime.Now.Year.ToString("D4") + DateTime.Now.Month.ToString("D2") + DateTime.Now.Day.ToString("D2");
 
                         // Images are stored under D:\CamerI\<camera ip>\yyyyMMdd. CreateDirectory
                         // creates any missing parent folders.
-                        string dir = string.Format(@"D:\CamerI\" + recResultEx.chCLIENTIP + @"\{0}", tpfile);
+                        string dir = string.Format(@"D:\CamerI\" + recResultEx.chCLIENTIP + @"\{0}", today);
 
                         if (Directory.Exists(dir))
                         {
@@ -231,21 +231,18 @@ namespace AutoControl
 
                         // The file name is the first 8 hex characters of a new GUID, not the
                         // Format method above.
-                        string savepath = @"D:\CamerI\" + recResultEx.chCLIENTIP + @"\" + tpfile + "\\" + Guid.NewGuid().ToString("N").Substring(0, 8) + @".jpg";
+                        string savepath = @"D:\CamerI\" + recResultEx.chCLIENTIP + @"\" + today + "\\" + Guid.NewGuid().ToString("N").Substring(0, 8) + @".jpg";
                         Log.WriteLog("1savepath:" + savepath);
-                        string strrrr = savepath;
                         using (System.IO.MemoryStream stream = new System.IO.MemoryStream(stcResultImageArray))
                         using (System.Drawing.Image picture = System.Drawing.Image.FromStream(stream))
                         {
-                            picture.Save(strrrr);
+                            picture.Save(savepath);
                         }
 
-                        string t = recResultEx.chLicense.ToString();
+                        string license = recResultEx.chLicense.ToString();
 
                         // An empty plate string is reported as "无牌车".
-                        string s333 = t.Length == 0 ? "无牌车" : t;
-
-                        cslan.PlateNumBer = s333;
+                        cslan.PlateNumBer = license.Length == 0 ? "无牌车" : license;
 
                     }
                     catch (Exception ex)

@@ -26,7 +26,7 @@ namespace AutoControl
         /// Counts CamerRec calls on this instance: odd calls move the box into the panel, even
         /// calls back into the grid. All boxes share one counter.
         /// </summary>
-        int i = 0;
+        int recCount = 0;
 
         Queue<HaiKangCamNew> CameraNew = new Queue<HaiKangCamNew>();
         Queue<int> CamerIndex = new Queue<int>();
@@ -67,9 +67,9 @@ namespace AutoControl
                         // others still use); after ten calls cameras three to ten stay open.
                         if (CamerIndex.Count > 8) //如果摄像头显示个数超过8个
                         {
-                            HaiKangCamNew tmp = CameraNew.Dequeue();
-                            int  ti= CamerIndex.Dequeue();
-                            tmp.Recev(ti);
+                            HaiKangCamNew oldest = CameraNew.Dequeue();
+                            int  oldestID= CamerIndex.Dequeue();
+                            oldest.Release(oldestID);
                         }
 
                         return true;
@@ -96,8 +96,8 @@ namespace AutoControl
         {
             try
             {
-                i++;
-                if (i % 2 != 0)
+                recCount++;
+                if (recCount % 2 != 0)
                 {
                     pb.Parent = panel;
                     pb.BringToFront();
@@ -217,35 +217,35 @@ namespace AutoControl
 
         }
 
-        public void addSavePoint(Point pb, Point pt)
+        public void addSavePoint(Point location, Point size)
         {
 
 
             // The first registration wins; a later call with the same key keeps the earlier value,
             // and two boxes at one location share an entry.
-            if (SavePoint.ContainsKey(pb))
+            if (SavePoint.ContainsKey(location))
             {
 
             }
             else
             {
 
-                SavePoint.Add(pb, pt);
+                SavePoint.Add(location, size);
             }
         }
 
-        public void addSavePanelPoint(Panel pb, Panel pt)
+        public void addSavePanelPoint(Panel panel, Panel sizePanel)
         {
 
 
-            if (SavePanelPoint.ContainsKey(pb))
+            if (SavePanelPoint.ContainsKey(panel))
             {
 
             }
             else
             {
 
-                SavePanelPoint.Add(pb, pt);
+                SavePanelPoint.Add(panel, sizePanel);
             }
         }
 

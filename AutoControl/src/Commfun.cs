@@ -155,11 +155,11 @@ namespace AutoControl
                     using (HttpClient client = new HttpClient())
                     {
                         client.DefaultRequestHeaders.Add("Accept", "application/json");
-                        string s = string.Empty;
+                        string url = string.Empty;
                         //访问URL
-                        s = ordernum + "?" + Checkaddress;
+                        url = ordernum + "?" + Checkaddress;
                         //接受相应
-                        HttpResponseMessage hrm = client.GetAsync(s).Result;
+                        HttpResponseMessage hrm = client.GetAsync(url).Result;
                         //将输出转成字符串
                         string str = hrm.Content.ReadAsStringAsync().Result;
                         //序列换
@@ -207,16 +207,16 @@ namespace AutoControl
                     using (HttpClient client = new HttpClient())
                     {
                         client.DefaultRequestHeaders.Add("Accept", "application/json");
-                        string s = string.Empty;
+                        string url = string.Empty;
                         //访问URL
-                        s = ordernum + "?" + Checkaddress;
+                        url = ordernum + "?" + Checkaddress;
                         //接受相应
-                        HttpResponseMessage hrm = client.GetAsync(s).Result;
+                        HttpResponseMessage hrm = client.GetAsync(url).Result;
                         //将输出转成字符串
                         string str = hrm.Content.ReadAsStringAsync().Result;
                         //序列换
                         JObject jo = (JObject)JsonConvert.DeserializeObject(str);
-                        string aaa = jo["status"].ToString();
+                        string replyStatus = jo["status"].ToString();
                         string info = jo["info"].ToString();
                         if (info == "ok")
                         {
@@ -260,11 +260,11 @@ namespace AutoControl
                     using (HttpClient client = new HttpClient())
                     {
                         client.DefaultRequestHeaders.Add("Accept", "application/json");
-                        string s = string.Empty;
+                        string url = string.Empty;
                         //访问URL
-                        s = Checkaddress + "?scene="+scene;
+                        url = Checkaddress + "?scene="+scene;
                         //接受相应
-                        HttpResponseMessage hrm = client.GetAsync(s).Result;
+                        HttpResponseMessage hrm = client.GetAsync(url).Result;
                         //将输出转成字符串
                         string str = hrm.Content.ReadAsStringAsync().Result;
                         //序列换
@@ -346,10 +346,10 @@ namespace AutoControl
         /// ping事件响应
         /// </summary>
         /// <param name="ip"></param>
-        /// <param name="flag"></param>
-        private void ping_pingEvent(string ip, bool flag)
+        /// <param name="reachable"></param>
+        private void ping_pingEvent(string ip, bool reachable)
         {
-            if (flag)
+            if (reachable)
             {
                 // The online state is set only when both flags are false. A mixed state, where
                 // only one flag is true, is left as it is.

@@ -403,16 +403,16 @@ namespace AutoControl
             IntPtr pUser = IntPtr.Zero;//用户数据 user data 
 
             // 打开预览 Start live view 
-            int errcode = NET_DVR_RealPlay_V40(IportD[Ip], ref lpPreviewInfo, null, pUser);
+            int realHandle = NET_DVR_RealPlay_V40(IportD[Ip], ref lpPreviewInfo, null, pUser);
 
-            if (errcode < 0)
+            if (realHandle < 0)
             {
                 uint error = CHCNetSDKDllCopy.NET_DVR_GetLastError();
                 string str = "NET_DVR_RealPlay_V40 failed, error code= " + error;
             }
             else
             {
-                m_lRealHandle = errcode;
+                m_lRealHandle = realHandle;
             }
         }
 
@@ -444,7 +444,7 @@ namespace AutoControl
         /// 回收摄像机
         /// </summary>
         /// <param name="ids"></param>
-        public void Recev(int ids)
+        public void Release(int ids)
         {
             try
             {
