@@ -324,8 +324,8 @@ namespace AutoControl
                 Button ucBtn = (Button)sender;
                 string PlcAddress = "";
                 int btnSpec = 0;
-                string btnCode = "";
                 string btnName = "";
+                string pointSpec = "";
                 btnCmdGet(ucBtn.Name, "btnPointaddress", "btnPointspec", out PlcAddress, out btnSpec);
                 if (PlcAddress != "" && btnSpec != 0)
                 {
@@ -333,8 +333,8 @@ namespace AutoControl
                     // same address. Both handlers skip the write when the lookup gives an empty
                     // address or a zero spec.
                     CsLane._Plc.BtnWriteNum(PlcAddress, btnSpec, "1");
-                    btnGetBtnName(PontType.Sding, out btnCode, out btnName);
-                    if (btnCode != "" && btnCode.Equals(ucBtn.Name))
+                    btnGetBtnName(PontType.Sding, out btnName, out pointSpec);
+                    if (btnName != "" && btnName.Equals(ucBtn.Name))
                     {
                     }
                 }
@@ -575,8 +575,8 @@ namespace AutoControl
                 // The PLC write comes first; if it throws, the catch skips the mode flag and the
                 // button states, so the screen changes mode only after the write returns.
                 CsLane._Plc.Write(PontType.SdChange, 1, "1");
-                LoadMethod.Movement = "HandMovement";
-                btnStuts("HandMovement");
+                LoadMethod.Movement = StoWageType.HandMovement;
+                btnStuts(StoWageType.HandMovement);
                 BtnMode.btn_AutoModel.Enabled = true;
                 BtnMode.btn_HandleModel.Enabled = false;
 
@@ -593,8 +593,8 @@ namespace AutoControl
                 // Same order as the manual switch: the mode flag and buttons change only after the
                 // PLC write returns.
                 CsLane._Plc.Write(PontType.AutoChange, 1, "1");
-                LoadMethod.Movement = "AutoMovement";
-                btnStuts("AutoMovement");
+                LoadMethod.Movement = StoWageType.AutoMovement;
+                btnStuts(StoWageType.AutoMovement);
                 BtnMode.btn_AutoModel.Enabled = false;
                 BtnMode.btn_HandleModel.Enabled = true;
             }
@@ -611,18 +611,18 @@ namespace AutoControl
         {
             for (int i = 0; i < pb_buttoninfo.Controls.Count; i++)
             {
-                string Upaddress = string.Empty;
-                int AdressSpec = 0;
+                string btnLayout = string.Empty;
+                int btnSpec = 0;
                 //主按钮且可操作
-                btnCmdGet(pb_buttoninfo.Controls[i].Name, "btnPointdz", "btnPointspec", out Upaddress, out AdressSpec);
-                if (Upaddress.Equals("1") && AdressSpec == 1)
+                btnCmdGet(pb_buttoninfo.Controls[i].Name, "btnPointdz", "btnPointspec", out btnLayout, out btnSpec);
+                if (btnLayout.Equals("1") && btnSpec == 1)
                 {
                     switch (model)
                     {
-                        case "HandMovement":
+                        case StoWageType.HandMovement:
                             pb_buttoninfo.Controls[i].Enabled = true;
                             break;
-                        case "AutoMovement":
+                        case StoWageType.AutoMovement:
                             pb_buttoninfo.Controls[i].Enabled = false;
                             break;
                     }
@@ -737,7 +737,7 @@ namespace AutoControl
                 {
                     this.Invoke(new Action(() =>
                     {
-                        string datatempater1 = cslan.PlcValue.ToString();
+                        string plcValue = cslan.PlcValue.ToString();
                         // PlcValue is expected as "code:value". Without a colon the index throws
                         // and the catch drops the whole update, including the echo to
                         // tb_otherinfo.
@@ -810,11 +810,11 @@ namespace AutoControl
                     {
                         // Counter for this handler only; the reading is shown on every third event
                         // and the counter resets to 0.
-                        HengOne = HengOne + 1;
-                        if (HengOne % 3 == 0)
+                        ShuOne = ShuOne + 1;
+                        if (ShuOne % 3 == 0)
                         {
                             this.tb_guangshan.Text = "竖1:" + cslan.ShuguangshanOnelength.ToString();//显示值
-                            HengOne = 0;
+                            ShuOne = 0;
                         }
 
                     }));
@@ -841,11 +841,11 @@ namespace AutoControl
                     this.Invoke(new Action(() =>
                     {
                         // Same every-third-event throttle, with its own counter.
-                        ShuOne = ShuOne + 1;
-                        if (ShuOne % 3 == 0)
+                        HengOne = HengOne + 1;
+                        if (HengOne % 3 == 0)
                         {
                             this.tb_guangshan.Text = "横1:" + this.CsLane.HeguangshanOnelength.ToString();//显示值
-                            ShuOne = 0;
+                            HengOne = 0;
                         }
 
                     }));

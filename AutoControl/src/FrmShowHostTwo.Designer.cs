@@ -298,9 +298,9 @@ namespace AutoControl
             this.Name = "FrmShowHostTwo";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "无人放料系统";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmShowHostOne_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmShowHostTwo_FormClosing);
             this.Load += new System.EventHandler(this.Form1_Load);
-            this.SizeChanged += new System.EventHandler(this.FrmShowHostOne_SizeChanged);
+            this.SizeChanged += new System.EventHandler(this.FrmShowHostTwo_SizeChanged);
             this.panel1.ResumeLayout(false);
             this.panel3.ResumeLayout(false);
             this.pl_btnview.ResumeLayout(false);

@@ -122,11 +122,11 @@ namespace AutoControl
                 //如果返回按钮不为""
                 if (dtBtnInfo.Rows.Count > 0)
                 {
-                    int n = int.Parse(dtBtnInfo.Rows[0]["btnRowNumber"].ToString());
-                    int m = int.Parse(dtBtnInfo.Rows[0]["btnNumber"].ToString());
+                    int btnRowNumber = int.Parse(dtBtnInfo.Rows[0]["btnRowNumber"].ToString());
+                    int btnNumber = int.Parse(dtBtnInfo.Rows[0]["btnNumber"].ToString());
                     // The btnRowNumber value is passed as the column count and btnNumber as the
                     // button total.
-                    UpdateBtnToPanel(pb_buttoninfo, m, n, dtBtnInfo);
+                    UpdateBtnToPanel(pb_buttoninfo, btnNumber, btnRowNumber, dtBtnInfo);
                 }
                 else
                 {
@@ -261,12 +261,12 @@ namespace AutoControl
                                 // split into cols+1 equal gaps. Example on a 132x311 panel with 2
                                 // columns and 3 rows: cell 44x77, gaps 14 and 20, so button (row
                                 // 1, col 1) sits at (72, 117).
-                                int with = (mPanel.Width - dtwith * btnNun_colums) / (btnNun_colums + 1);
-                                int height = (mPanel.Height - btnNun_rows * dtheight) / (btnNun_rows + 1);
+                                int widthSpace = (mPanel.Width - dtwith * btnNun_colums) / (btnNun_colums + 1);
+                                int heightSpace = (mPanel.Height - btnNun_rows * dtheight) / (btnNun_rows + 1);
                                 FMRun.Width = dtwith;
                                 FMRun.Height = dtheight;
                                 FMRun.BackgroundImageLayout = ImageLayout.Stretch;
-                                FMRun.Location = new System.Drawing.Point(with * (j + 1) + dtwith * j, height * (i +1) + dtheight * i);
+                                FMRun.Location = new System.Drawing.Point(widthSpace * (j + 1) + dtwith * j, heightSpace * (i +1) + dtheight * i);
                                 FMRun.Font = new System.Drawing.Font("微软雅黑", FMRun.Height * 0.2f);
                                 FMRun.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
                                 FMRun.BackColor = Color.FromArgb(224, 224, 224);
@@ -282,12 +282,12 @@ namespace AutoControl
                                 // In this branch the cell size above is divided once more by the
                                 // column count. Example: 132 wide with 2 columns gives 132/3/2 =
                                 // 22.
-                                int with = (mPanel.Width - dtwith * btnNun_colums) / (btnNun_colums + 1);
-                                int height = (mPanel.Height - btnNun_rows * dtheight) / (btnNun_rows + 1);
+                                int widthSpace = (mPanel.Width - dtwith * btnNun_colums) / (btnNun_colums + 1);
+                                int heightSpace = (mPanel.Height - btnNun_rows * dtheight) / (btnNun_rows + 1);
                                 FMRun.Width = dtwith;
                                 FMRun.Height = dtheight;
                                 FMRun.FlatAppearance.BorderSize = 0;
-                                FMRun.Location = new System.Drawing.Point(with * (j + 1) + dtwith * j, height * (i + 1) + dtheight * i);
+                                FMRun.Location = new System.Drawing.Point(widthSpace * (j + 1) + dtwith * j, heightSpace * (i + 1) + dtheight * i);
                                 FMRun.Font = new System.Drawing.Font("微软雅黑", FMRun.Height * 0.3f);
                                 FMRun.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
                                 FMRun.FlatStyle = FlatStyle.Standard;
@@ -299,11 +299,11 @@ namespace AutoControl
                                 int dtwith = mPanel.Width / (btnNun_colums + 1);
                                 int dtheight = mPanel.Height / (btnNun_rows + 1);
 
-                                int with = (mPanel.Width - dtwith * btnNun_colums) / (btnNun_colums + 1);
-                                int height = (mPanel.Height - btnNun_rows * dtheight) / (btnNun_rows + 1);
+                                int widthSpace = (mPanel.Width - dtwith * btnNun_colums) / (btnNun_colums + 1);
+                                int heightSpace = (mPanel.Height - btnNun_rows * dtheight) / (btnNun_rows + 1);
                                 FMRun.Width = dtwith;
                                 FMRun.Height = dtheight;
-                                FMRun.Location = new System.Drawing.Point(with * (j + 1) + dtwith * j, height * (i + 1) + dtheight * i);
+                                FMRun.Location = new System.Drawing.Point(widthSpace * (j + 1) + dtwith * j, heightSpace * (i + 1) + dtheight * i);
                                 // Only buttons with btnPointdz "1" and btnPointspec "1" get press
                                 // and release handlers. Buttons from the other branches send
                                 // nothing to the PLC from this form. Rows matching no branch keep
@@ -531,8 +531,8 @@ namespace AutoControl
         {
             try
             {
-                Button btnechk = (Button)sender;
-                btnechk.BackColor = Color.DarkGreen;
+                Button btnsender = (Button)sender;
+                btnsender.BackColor = Color.DarkGreen;
                 // Lift commands go out in order u1 to u4, and empty entries are skipped. One try
                 // covers all four, so if a write throws, the relays after it are not written on
                 // this press.
@@ -562,8 +562,8 @@ namespace AutoControl
         {
             try
             {
-                Button btnechk = (Button)sender;
-                btnechk.BackColor = Color.Transparent;
+                Button btnsender = (Button)sender;
+                btnsender.BackColor = Color.Transparent;
                 // Release commands go out in order d1 to d4, skipping empty entries. A throw stops
                 // the remaining writes, just as on press.
                 if (CSlane.d1 != "")
@@ -638,10 +638,10 @@ namespace AutoControl
             for (int i = 0; i < this.pb_buttoninfo.Controls.Count; i++)
             {
                 string strbtnType = string.Empty;
-                int strbtnChannel = 0;
+                int btnChannel = 0;
                 //获取动作指令
-                CsBtn.btnCmdGet(dtBtnInfo, pb_buttoninfo.Controls[i].Name, "btnPointdz", "btnPointspec",out strbtnType, out strbtnChannel);
-                if (strbtnType.Equals("1") && strbtnChannel == 1)
+                CsBtn.btnCmdGet(dtBtnInfo, pb_buttoninfo.Controls[i].Name, "btnPointdz", "btnPointspec",out strbtnType, out btnChannel);
+                if (strbtnType.Equals("1") && btnChannel == 1)
                 {
                     switch (model)
                     {
@@ -806,11 +806,11 @@ namespace AutoControl
                     {
                         // The label refreshes on every third event, and the counter is reset to 0
                         // at each refresh.
-                        HengOne++;
-                        if (HengOne % 3 == 0)
+                        ShuOne++;
+                        if (ShuOne % 3 == 0)
                         {
                             HadwareInfo.lb_shugs.Text = "竖光栅：" + cslan.ShuguangshanOnelength;
-                            HengOne = 0;
+                            ShuOne = 0;
                         }
                     }));
                 }
@@ -832,13 +832,13 @@ namespace AutoControl
                 {
                     this.Invoke(new Action(() =>
                     {
-                        ShuOne++;
+                        HengOne++;
                         // The label refreshes on every third event, and the counter is reset to 0
                         // at each refresh.
-                        if (ShuOne % 3 == 0)
+                        if (HengOne % 3 == 0)
                         {
                             HadwareInfo.lb_henggs.Text = "横光栅：" + cSlane.HeguangshanOnelength;
-                            ShuOne = 0;
+                            HengOne = 0;
                         }
                     }));
                 }
@@ -1363,7 +1363,7 @@ namespace AutoControl
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void FrmShowHostOne_FormClosing(object sender, FormClosingEventArgs e)
+        private void FrmShowHostTwo_FormClosing(object sender, FormClosingEventArgs e)
         {
             try
             {
@@ -1409,7 +1409,7 @@ namespace AutoControl
                 // Restart closes the forms before it starts the new instance, and the closing
                 // handler ends the process, so it is taken off first. StopService also ends the
                 // process, so it runs once the new instance has been started.
-                this.FormClosing -= FrmShowHostOne_FormClosing;
+                this.FormClosing -= FrmShowHostTwo_FormClosing;
                 Application.Restart();
                 CsLane.StopService();
             }
@@ -1430,7 +1430,7 @@ namespace AutoControl
         }
 
 
-        private void FrmShowHostOne_SizeChanged(object sender, EventArgs e)
+        private void FrmShowHostTwo_SizeChanged(object sender, EventArgs e)
         {
             try
             {
