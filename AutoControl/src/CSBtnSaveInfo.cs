@@ -77,13 +77,13 @@ namespace AutoControl
         /// <summary>
         /// 得到类型为相关参数的数量
         /// </summary>
-        public int SelectCountBtnInfoByRoadID(string btntYPE )
+        public int SelectCountBtnInfoByRoadID(string btnType )
         {
             string Sqlstr = "select count(*) as count from btnConfig  where btnPointType=@btnPointType ";
 
             // Appending "" turns a null type into an empty string, so a null argument matches rows
             // whose type is empty text rather than SQL NULL.
-            DataTable dt = DBHelper.ExecuteDataTable(Sqlstr, new SQLiteParameter[] { new SQLiteParameter("@btnPointType", btntYPE + "") });
+            DataTable dt = DBHelper.ExecuteDataTable(Sqlstr, new SQLiteParameter[] { new SQLiteParameter("@btnPointType", btnType + "") });
             if (dt.Rows.Count > 0)
             {
                 return int.Parse(dt.Rows[0][0].ToString());
@@ -96,7 +96,7 @@ namespace AutoControl
         /// <summary>
         /// 修改按钮行列数据
         /// </summary>
-        public int UpdateCountBtnInfoByRoadID(string btntYPE, string RowNumber, string btnNumber)
+        public int UpdateCountBtnInfoByRoadID(string btnType, string RowNumber, string btnNumber)
         {
 
             // Every row of the given type gets the same row and column counts; the return value is
@@ -106,7 +106,7 @@ namespace AutoControl
             int sel = DBHelper.ExecuteNonQuery(Sqlstr, new SQLiteParameter[] {
                 new SQLiteParameter("@btnrownumber", RowNumber + ""),
                 new SQLiteParameter("@btnnumber", btnNumber + ""),
-                new SQLiteParameter("@btnPointType", btntYPE + "") });
+                new SQLiteParameter("@btnPointType", btnType + "") });
             if (sel > 0)
             {
                 return sel;
@@ -169,40 +169,40 @@ namespace AutoControl
         /// </summary>
         public int  deleteBtnInfoByRoadID()
         {
-            int a = 0;
+            int count = 0;
             try
             {
                 // Removes every button row regardless of type or road; the count of deleted rows
                 // is returned and any failure is rethrown.
                 string Sqlstr = "delete from btnConfig ";
-                a = DBHelper.ExecuteNonQuery(Sqlstr, null);
+                count = DBHelper.ExecuteNonQuery(Sqlstr, null);
                 
             }
             catch (Exception)
             {
-                a = 0;
+                count = 0;
                 throw;
             }
-            return a;
+            return count;
         }
         /// <summary>
         /// 删除按钮配置信息类型删除
         /// </summary>
-        public int deleteBtnInfoByRoadID(string TYPE)
+        public int deleteBtnInfoByRoadID(string btnType)
         {
-            int a = 0;
+            int count = 0;
             try
             {
                 string Sqlstr = "delete from btnConfig  where btnPointType=@btnPointType";
-                a = DBHelper.ExecuteNonQuery(Sqlstr, new SQLiteParameter[] { new SQLiteParameter("@btnPointType", TYPE + "") });
+                count = DBHelper.ExecuteNonQuery(Sqlstr, new SQLiteParameter[] { new SQLiteParameter("@btnPointType", btnType + "") });
                 
             }
             catch (Exception)
             {
-                a = 0;
+                count = 0;
                 throw;
             }
-            return a;
+            return count;
         }
         /// <summary>
         /// 添加按钮信息
@@ -302,17 +302,17 @@ namespace AutoControl
                 dataSet = DBHelper.ExecuteDataTable(Sqlstr, new SQLiteParameter[] {
                     new SQLiteParameter("@roadID", valueBtnInfo.roadID + ""),
                     new SQLiteParameter("@btnID", valueBtnInfo.btnId + "") });
-                string sseqlstr = "";
+                string saveSql = "";
                 if (dataSet.Rows .Count >0)
                 {
                     //存在更新
-                    sseqlstr = "update valueBtnConfig set btnName=@btnName,btnText= @btnText,btnPoint=@btnPoint,btnRecivePoint=@btnRecivePoint,btnUnit=@btnUnit where roadID=@roadID and btnID=@btnID";
+                    saveSql = "update valueBtnConfig set btnName=@btnName,btnText= @btnText,btnPoint=@btnPoint,btnRecivePoint=@btnRecivePoint,btnUnit=@btnUnit where roadID=@roadID and btnID=@btnID";
                       
                 }
                 else
                 {
                     //覆盖
-                    sseqlstr = "insert into valueBtnConfig(roadID,btnID,btnName,btnText,btnPoint,btnRecivePoint,btnUnit)"
+                    saveSql = "insert into valueBtnConfig(roadID,btnID,btnName,btnText,btnPoint,btnRecivePoint,btnUnit)"
                         + "values(@roadID,@btnID,@btnName,"
                         + "@btnText,@btnPoint,@btnRecivePoint,"
                         + "@btnUnit)";
@@ -325,7 +325,7 @@ namespace AutoControl
                     new SQLiteParameter("@btnPoint", valueBtnInfo.btnPoint + ""),
                     new SQLiteParameter("@btnRecivePoint", valueBtnInfo.btnRecivePoint + ""),
                     new SQLiteParameter("@btnUnit", valueBtnInfo.btnUnit + "") };
-                if (DBHelper.ExecuteNonQuery(sseqlstr, parameters) > 0)
+                if (DBHelper.ExecuteNonQuery(saveSql, parameters) > 0)
                 {
                     return true;
                 }
@@ -426,7 +426,7 @@ namespace AutoControl
         /// <summary>
         /// 通过passageCode得到Btn
         /// </summary>
-        public void btnCmdGet(DataTable dt, string PointName, string btnName,  out string Btn)
+        public void btnCmdGet(DataTable dt, string PointName, string columnName,  out string Btn)
         {
             #region  取值
             Btn = "";
@@ -435,7 +435,7 @@ namespace AutoControl
                 try
                 {
                     ///取指令地址内容部分
-                    var BtnCheckCodeFs = dt.Select(string.Format("btnTextIndex='{0}'", PointName )).Select(t => t.Field<string>(btnName)).ToList();
+                    var BtnCheckCodeFs = dt.Select(string.Format("btnTextIndex='{0}'", PointName )).Select(t => t.Field<string>(columnName)).ToList();
 
                     Btn = BtnCheckCodeFs[0];
 

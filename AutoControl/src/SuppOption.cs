@@ -256,22 +256,22 @@ namespace AutoControl
             {
                 Button tempBtn = (Button)sender;
                 string strAddress = "";
-                int strType = 0;
-                int strDz = 0;
+                int btnType = 0;
+                int btnDz = 0;
                 // The highlight is set before the lookup and write, so it shows even when nothing
                 // is written.
                 tempBtn.BackColor = Color.Yellow;
 
-                CsBtn.btnCmdGet(dtBtnInfo, tempBtn.Name, "btnPointaddress", "btnPointspec", "btnPointdz", out strAddress, out strType, out strDz);
+                CsBtn.btnCmdGet(dtBtnInfo, tempBtn.Name, "btnPointaddress", "btnPointspec", "btnPointdz", out strAddress, out btnType, out btnDz);
                 // Buttons with no configured address or type write nothing.
-                if (strAddress != "" && strType != 0)
+                if (strAddress != "" && btnType != 0)
                 {
-                    switch (strType)
+                    switch (btnType)
                     {
                         case 1:
                             // On/off points are momentary: 1 on press here, 0 on release in the
                             // mouse-up handler.
-                            cslane._Plc.BtnWriteNum(strAddress, strType, "1");
+                            cslane._Plc.BtnWriteNum(strAddress, btnType, "1");
                             break;
                         case 2:
                             string name = tempBtn.Name.ToString();
@@ -282,7 +282,7 @@ namespace AutoControl
                                     string strSend = ((TextBox)tempBtn.Controls[i]).Text;
                                     // An empty text box sends nothing, so the point keeps its last
                                     // value.
-                                    if (strSend != "") cslane._Plc.BtnWriteNum(strAddress, strType, strSend);
+                                    if (strSend != "") cslane._Plc.BtnWriteNum(strAddress, btnType, strSend);
                                 }
                             }
                             break;
@@ -311,16 +311,16 @@ namespace AutoControl
             {
                 Button tempBtn = (Button)sender;
                 string strAddress = "";
-                int strType = 0;
+                int btnType = 0;
                 // Colour resets on every release, even when the write below is skipped.
                 tempBtn.BackColor = Color.Transparent;
-                CsBtn.btnCmdGet(dtBtnInfo, tempBtn.Name, "btnPointaddress", "btnPointspec", out strAddress, out strType);
-                if (strAddress != "" && strType != 0)
+                CsBtn.btnCmdGet(dtBtnInfo, tempBtn.Name, "btnPointaddress", "btnPointspec", out strAddress, out btnType);
+                if (strAddress != "" && btnType != 0)
                 {
-                    switch (strType)
+                    switch (btnType)
                     {
                         case 1:
-                            cslane._Plc.BtnWriteNum(strAddress, strType, "0");
+                            cslane._Plc.BtnWriteNum(strAddress, btnType, "0");
                             break;
                         case 2:
                             // Value points write only on press; release does nothing.

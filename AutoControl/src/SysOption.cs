@@ -294,7 +294,7 @@ namespace AutoControl
             // test write shows no message.
             try
             {
-                string Name = sysFromOption.cb_testPointName.SelectedValue.ToString();
+                string pointName = sysFromOption.cb_testPointName.SelectedValue.ToString();
                 int type = 0;
                 string pointtype = sysFromOption.cb_pointtype.SelectedValue.ToString();
                 // The data type box selects the write type: "boolea" gives 1, "dfloat" gives 2,
@@ -308,7 +308,7 @@ namespace AutoControl
                     type = 2;
                 }
                 string val = sysFromOption.tb_testPointValue.Text;
-                lan._Plc.Write(Name, type, val);
+                lan._Plc.Write(pointName, type, val);
             }
             catch (Exception)
             {
@@ -592,8 +592,8 @@ namespace AutoControl
                     var columnnum = sysFromOption.num_csnum.Value.ToString();
                     var rownum = sysFromOption.num_rownum.Value.ToString();
                     btn.Location = new System.Drawing.Point(60 * (i % Int32.Parse(rownum)), 40 * (i / Int32.Parse(rownum)));
-                    var rownmber = new DataGridViewRow();
-                    int index = sysFromOption.dataGridView1.Rows.Add(rownmber);
+                    var newRow = new DataGridViewRow();
+                    int index = sysFromOption.dataGridView1.Rows.Add(newRow);
 
                     // The first dt_btnInfo.Rows.Count rows come from stored data. When the count
                     // is raised, any extra rows get the preview button's default name and text,
@@ -1165,8 +1165,7 @@ namespace AutoControl
         /// <param name="lst"></param>
         private void TabContolAdd(TabPage tab, List<TextBox> lst)
         {
-            TabPage tabpage = tab;
-            foreach (Control con in tabpage.Controls)
+            foreach (Control con in tab.Controls)
             {
                 try
                 {

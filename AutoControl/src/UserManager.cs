@@ -66,12 +66,12 @@ namespace AutoControl
             try
             {
                 DBHelper = new SQLiteDBHelper(SqlCon);
-                string Totals = "select password from User where  username=@username ";
+                string sql = "select password from User where  username=@username ";
                 SQLiteParameter[] parameters =
                 {
                     new SQLiteParameter("@username", username.Trim())
                 };
-                DataTable dt = DBHelper.ExecuteDataTable(Totals, parameters);
+                DataTable dt = DBHelper.ExecuteDataTable(sql, parameters);
                 if (dt.Rows.Cast<DataRow>().Any(row => CheckPassword(password ?? string.Empty, row["password"] as string)))
                 {
                     return true;
@@ -92,18 +92,16 @@ namespace AutoControl
         {
             try
             {
-                bool yz = FindUser(Username);
-                if (yz == false)
+                if (FindUser(Username) == false)
                 {
-                    string stra = @"insert into User(username,password)values(@username,@password)";
+                    string sql = @"insert into User(username,password)values(@username,@password)";
                     SQLiteParameter[] parameters =
                     {
                         new SQLiteParameter("@username", Username ?? string.Empty),
                         new SQLiteParameter("@password", HashPassword(Password ?? string.Empty))
                     };
                     DBHelper = new SQLiteDBHelper(SqlCon);
-                    int ia = DBHelper.ExecuteNonQuery(stra, parameters);
-                    if (ia > 0)
+                    if (DBHelper.ExecuteNonQuery(sql, parameters) > 0)
                     {
                         return true;
                     }
@@ -129,14 +127,13 @@ namespace AutoControl
         {
             try
             {
-                string strb = "delete from user where username =@username";
+                string sql = "delete from user where username =@username";
                 SQLiteParameter[] parameters =
                 {
                     new SQLiteParameter("@username", userName ?? string.Empty)
                 };
                 DBHelper = new SQLiteDBHelper(SqlCon);
-                int ib = DBHelper.ExecuteNonQuery(strb, parameters);
-                if (ib > 0)
+                if (DBHelper.ExecuteNonQuery(sql, parameters) > 0)
                 {
                     return true;
                 }
@@ -181,18 +178,18 @@ namespace AutoControl
         /// </summary>
         public bool FindUser(string UserName, DataGridView gd)
         {
-            string SqlCon = string.Empty;
+            string sql = string.Empty;
             SQLiteParameter[] parameters = null;
             if (UserName.Equals(""))
             {
-                SqlCon = @"select id,username,'' as password from User order by id desc";
+                sql = @"select id,username,'' as password from User order by id desc";
             }
             else
             {
-                SqlCon = @"select id,username,'' as password from User where UserName=@UserName order by id desc";
+                sql = @"select id,username,'' as password from User where UserName=@UserName order by id desc";
                 parameters = new SQLiteParameter[] { new SQLiteParameter("@UserName", UserName) };
             }
-            DataTable dt = DBHelper.ExecuteDataTable(SqlCon, parameters);
+            DataTable dt = DBHelper.ExecuteDataTable(sql, parameters);
             gd.DataSource = dt;
             gd.AllowUserToAddRows = false;
             gd.AllowUserToDeleteRows = false;
@@ -211,22 +208,21 @@ namespace AutoControl
             try
             {
                 DBHelper = new SQLiteDBHelper(SqlCon);
-                string strc = @"select * from user where username=@username";
+                string querySql = @"select * from user where username=@username";
                 SQLiteParameter[] queryParameters =
                 {
                     new SQLiteParameter("@username", Username ?? string.Empty)
                 };
-                DataTable dt = DBHelper.ExecuteDataTable(strc, queryParameters);
+                DataTable dt = DBHelper.ExecuteDataTable(querySql, queryParameters);
                 if (dt.Rows.Count > 0)
                 {
-                    string strd = "update  User set  password=@password where username=@username";
+                    string updateSql = "update  User set  password=@password where username=@username";
                     SQLiteParameter[] updateParameters =
                     {
                         new SQLiteParameter("@password", HashPassword(Password ?? string.Empty)),
                         new SQLiteParameter("@username", Username ?? string.Empty)
                     };
-                    int id = DBHelper.ExecuteNonQuery(strd, updateParameters);
-                    if (id > 0)
+                    if (DBHelper.ExecuteNonQuery(updateSql, updateParameters) > 0)
                     {
                         return true;
                     }
@@ -247,8 +243,8 @@ namespace AutoControl
         {
             try
             {
-                string ssb = "select ID as ID,username as  用户名,password as 密码  from User where 1=1 ";
-                DataTable dt = DBHelper.ExecuteDataTable(ssb, null);
+                string sql = "select ID as ID,username as  用户名,password as 密码  from User where 1=1 ";
+                DataTable dt = DBHelper.ExecuteDataTable(sql, null);
                 if (dt.Rows.Count > 0)
                 {
                     if (Lcontrol.Count > 0)
@@ -284,8 +280,8 @@ namespace AutoControl
         {
             try
             {
-                string ssa = "select ID as ID,username as 用户,'' as 密码 from  User ";
-                DataTable dt = DBHelper.ExecuteDataTable(ssa, null);
+                string sql = "select ID as ID,username as 用户,'' as 密码 from  User ";
+                DataTable dt = DBHelper.ExecuteDataTable(sql, null);
                 if (dt.Rows.Count > 0)
                 {
                     dv.DataSource = dt;
