@@ -147,22 +147,22 @@ namespace AutoControl
         /// <param name="DisplayValue"></param>
         private void PointDataTable(string sqlstr, ComboBox cb, string DisplayText, string DisplayValue)
         {
-            DataTable roleTable = DBHelper.ExecuteDataTable(sqlstr, null);
+            DataTable pointTable = DBHelper.ExecuteDataTable(sqlstr, null);
             // An empty table leaves the control unbound, keeping any earlier data source.
-            if (roleTable.Rows.Count > 0)
+            if (pointTable.Rows.Count > 0)
             {
                 // A blank row with display " " and value "0" is put at index 0, so the list opens
                 // with an empty choice ahead of the table rows.
-                DataRow dr = roleTable.NewRow();
+                DataRow dr = pointTable.NewRow();
                 dr[DisplayText] = " ";
                 dr[DisplayValue] = "0";
-                roleTable.Rows.InsertAt(dr, 0);
+                pointTable.Rows.InsertAt(dr, 0);
 
                 // The members are set before DataSource so the first binding already uses the
                 // given columns.
                 cb.DisplayMember = DisplayText;
                 cb.ValueMember = DisplayValue;
-               cb.DataSource = roleTable;
+               cb.DataSource = pointTable;
             }
         }
         /// <summary>
@@ -174,17 +174,17 @@ namespace AutoControl
         /// <param name="DisplayValue"></param>
         private void PointDataTable(string sqlstr, DataGridViewComboBoxColumn cb, string DisplayText, string DisplayValue)
         {
-            DataTable roleTable = DBHelper.ExecuteDataTable(sqlstr, null);
-            if (roleTable.Rows.Count > 0)
+            DataTable pointTable = DBHelper.ExecuteDataTable(sqlstr, null);
+            if (pointTable.Rows.Count > 0)
             {
-                DataRow dr = roleTable.NewRow();
+                DataRow dr = pointTable.NewRow();
                 dr[DisplayText] = " ";
                 dr[DisplayValue] = "0";
-                roleTable.Rows.InsertAt(dr, 0);
+                pointTable.Rows.InsertAt(dr, 0);
 
                 cb.DisplayMember = DisplayText;
                 cb.ValueMember = DisplayValue;
-                cb.DataSource = roleTable;
+                cb.DataSource = pointTable;
             }
         }
     }

@@ -327,7 +327,7 @@ namespace AutoControl
 
                     string deleProp = "delete from deviceProperties where deviceid=@id";
 
-                    int  deleteProp= DBHelper.ExecuteNonQuery(deleProp, new SQLiteParameter[] { new SQLiteParameter("@id", id ?? "") });
+                    DBHelper.ExecuteNonQuery(deleProp, new SQLiteParameter[] { new SQLiteParameter("@id", id ?? "") });
 
                     return true;
                 }
@@ -366,7 +366,7 @@ namespace AutoControl
                             if(dt2.Rows.Count >0)
                             {
                                 string pro2 = "update deviceProperties set deviceValue= @deviceValue where deviceid=@deviceid and devicePro='DBminNum'";
-                                int iresu = DBHelper.ExecuteNonQuery(pro2, new SQLiteParameter[]
+                                DBHelper.ExecuteNonQuery(pro2, new SQLiteParameter[]
                                 {
                                     new SQLiteParameter("@deviceValue", Value ?? ""),
                                     new SQLiteParameter("@deviceid", deviceid)
@@ -375,7 +375,7 @@ namespace AutoControl
                             else
                             {
                                 string strinsert = "insert into deviceProperties(deviceid,devicePro,deviceValue)values(@deviceid,'DBminNum',@deviceValue)";
-                                int deceresult = DBHelper.ExecuteNonQuery(strinsert, new SQLiteParameter[]
+                                DBHelper.ExecuteNonQuery(strinsert, new SQLiteParameter[]
                                 {
                                     new SQLiteParameter("@deviceid", deviceid),
                                     new SQLiteParameter("@deviceValue", Value ?? "")
@@ -418,8 +418,8 @@ namespace AutoControl
                     {
                         if (dv.Rows[i].Cells[3].Value != null)
                         {
-                            string ss = dv.Rows[i].Cells[3].Value.ToString();
-                            if (ss == "")
+                            string propValue = dv.Rows[i].Cells[3].Value.ToString();
+                            if (propValue == "")
                             { }
                             else
                             {
@@ -483,22 +483,22 @@ namespace AutoControl
         {
             if (dv.SelectedRows.Count > 0 && dvOption.SelectedRows.Count > 0)
             {
-                string s = dv.SelectedRows[0].Cells[0].Value.ToString();
-                string ss = dvOption.SelectedRows[0].Cells[0].Value.ToString();
+                string deviceId = dv.SelectedRows[0].Cells[0].Value.ToString();
+                string propId = dvOption.SelectedRows[0].Cells[0].Value.ToString();
 
-                if (ss == "")
+                if (propId == "")
                 { }
                 else
                 {
                     string strdel = "delete from  deviceProperties  where id=@id";
-                    int result = DBHelper.ExecuteNonQuery(strdel, new SQLiteParameter[] { new SQLiteParameter("@id", ss) });//是否已删除
+                    int result = DBHelper.ExecuteNonQuery(strdel, new SQLiteParameter[] { new SQLiteParameter("@id", propId) });//是否已删除
                     if (result > 0)
                     {
 
 
                         //查询设备属性集
                         string sql = "select id as ID, deviceid as 设备ID, devicePro as  设备属性,deviceValue 属性值  from deviceProperties where  deviceid=@deviceid";
-                        DataTable dtResult = DBHelper.ExecuteDataTable(sql, new SQLiteParameter[] { new SQLiteParameter("@deviceid", s) });
+                        DataTable dtResult = DBHelper.ExecuteDataTable(sql, new SQLiteParameter[] { new SQLiteParameter("@deviceid", deviceId) });
 
                         if (dtResult.Rows.Count > 0)
                         {
@@ -646,7 +646,7 @@ namespace AutoControl
         {
             try
             {
-                bool flag = false;
+                bool anyTaken = false;
                 if (Lcontrol.Count > 0)
                 {
 
@@ -665,14 +665,14 @@ namespace AutoControl
                                 if ((cb1.Text != " ") | (!(cb1.SelectedValue.Equals("0"))))
                                 {
                                     this.hardType = cb1.SelectedValue.ToString();
-                                    flag = true;
+                                    anyTaken = true;
                                 }
                                 break;
                             case "tb_deviceiP":
                                 if (!Lcontrol[i].Text.Equals(""))
                                 {
                                     this.Ip = Lcontrol[i].Text;
-                                    flag = true;
+                                    anyTaken = true;
                                 }
                                 break;
 
@@ -680,14 +680,14 @@ namespace AutoControl
                                 if (!Lcontrol[i].Text.Equals(""))
                                 {
                                     this.Port = Lcontrol[i].Text;
-                                    flag = true;
+                                    anyTaken = true;
                                 }
                                 break;
                             case "tb_localPort":
                                 if (!Lcontrol[i].Text.Equals(""))
                                 {
                                     this.bindPort = Lcontrol[i].Text;
-                                    flag = true;
+                                    anyTaken = true;
                                 }
                                 break;
 
@@ -695,7 +695,7 @@ namespace AutoControl
                                 break;
                         }
                     }
-                    return flag;
+                    return anyTaken;
 
                 }
                 return false;

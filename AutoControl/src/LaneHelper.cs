@@ -238,7 +238,7 @@ namespace AutoControl
         {
            // Copies form values into the properties by control name; controls whose names are not
            // listed are ignored.
-           bool Judbl = false;
+           bool result = false;
             try
             {
                 // An empty list leaves the result false, so nothing counts as confirmed.
@@ -251,7 +251,7 @@ namespace AutoControl
                         if (Lcontrol[i].Text.Equals("")&& Lcontrol[i] is TextBox)
                         {
                             MessageBox.Show("配置相关信息必须填写!", "消息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            Judbl = false;
+                            result = false;
                             // Breaking out sets the result to false, but properties copied from
                             // earlier controls in the list keep their new values.
                             break;
@@ -321,16 +321,16 @@ namespace AutoControl
                         }
                         // Set after each control, so the result is true whenever the loop reaches
                         // the end without finding an empty TextBox.
-                        Judbl = true;
+                        result = true;
                     }
                 }
             }
             catch(Exception ex)
             {
              
-                Judbl = false;
+                result = false;
             }
-            return Judbl;
+            return result;
         }
 
 

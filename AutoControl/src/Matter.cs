@@ -77,8 +77,8 @@ namespace AutoControl
         {
             // Only the heap height and truck height columns are returned, and the result also
             // replaces the shared ds field.
-            string strstr = "select matterHeight,carheight from  Matter ";
-            ds = DBHelper.ExecuteDataTable(strstr, null);
+            string sqlstr = "select matterHeight,carheight from  Matter ";
+            ds = DBHelper.ExecuteDataTable(sqlstr, null);
             return ds;
         }
 
@@ -109,8 +109,7 @@ namespace AutoControl
                 ds = this.DBHelper.ExecuteDataTable(sqlstr, parameters);
                 // With no matching row, Rows[0] throws, and the catch turns that into the empty
                 // result.
-                string str = ds.Rows[0]["MatterHeight"].ToString();
-                return str;
+                return ds.Rows[0]["MatterHeight"].ToString();
             }
             catch (Exception)
             {
@@ -139,8 +138,7 @@ namespace AutoControl
                
                
                 ds = this.DBHelper.ExecuteDataTable(sqlstr, parameters);
-                string str = ds.Rows[0]["MatterHeight"].ToString();
-                return str;
+                return ds.Rows[0]["MatterHeight"].ToString();
             }
             catch (Exception)
             {

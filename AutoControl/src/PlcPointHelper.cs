@@ -50,8 +50,7 @@ namespace AutoControl
             string sql = "select ID, PointType as 点位类型, PointName as 点位名称,PointAddress as 点位地址,isRead as 只读,isWrite as 写入,dataSpe as 数据类型,des as  描述 from PlcPoint where PointName=@PointName order by id desc";
             // A bound parameter, so the name is never spliced into the SQL text.
             SQLiteParameter[] parameters = new SQLiteParameter[] { new SQLiteParameter("@PointName", PointName) };
-            DataTable dt = DBHelper.ExecuteDataTable(sql, parameters);
-            return dt;
+            return DBHelper.ExecuteDataTable(sql, parameters);
         }
 
 
